@@ -1,0 +1,929 @@
+using System;
+using System.Drawing;
+using System.Text;
+using System.Security;
+using System.Windows.Forms;
+using System.ComponentModel;
+
+using System.ComponentModel.Design;
+using System.Data;
+
+using ZalleVia.Xls;
+using ZalleVia.QExport;
+
+using ZalleVia.Xls.Common;
+
+namespace ZalleVia.QExport.Forms
+{
+    public partial class QExportXLSEditor : System.Windows.Forms.Form {
+		/// <summary>
+		/// Each sheet handler first checks that the current list item carries an XlsSheet in its
+		/// Tag. Otherwise the change is dropped.
+		/// </summary>
+		private void chbAllowCaptions_CheckedChanged(object sender, System.EventArgs e)
+		{
+			if (_currSheet != null && _currSheet.Tag != null)
+			{
+				if (_currSheet.Tag is QExport.XLS.XlsSheet)
+				{
+                    ((QExport.XLS.XlsSheet)_currSheet.Tag).AllowCaptions = chbAllowCaptions.Checked;
+                    // The matching Sheet callback is run through ForAllListViewItems only when
+                    // more than one sheet is selected. With a single selection only the current
+                    // sheet changes.
+                    if (this.lvSheets.SelectedItems.Count > 1)
+                        ZalleVia.QExport.Common.QExportCommon.ForAllListViewItems(this.lvSheets, 
+                            new ZalleVia.QExport.Delegates.ListItemProc(SheetAllowCaptions), false, false);
+				}	
+			}
+		}
+
+        private void chbAutoCalcStrType_CheckedChanged(object sender, System.EventArgs e)
+        {
+            if (_currSheet != null && _currSheet.Tag != null)
+            {
+                if (_currSheet.Tag is QExport.XLS.XlsSheet)
+                {
+                    ((QExport.XLS.XlsSheet)_currSheet.Tag).AutoCalcStrType = chbAutoCalcStrType.Checked;
+                    if (lvSheets.SelectedItems.Count > 1)
+                        ZalleVia.QExport.Common.QExportCommon.ForAllListViewItems(this.lvSheets, 
+                            new ZalleVia.QExport.Delegates.ListItemProc(SheetAutoCalcStrType), false, false);
+                }
+            }
+        }
+
+        /// <summary>
+        /// This is handled on Leave, so the number is parsed once when focus moves away. Half-typed
+        /// text is never stored.
+        /// </summary>
+        private void edSkipRecCount_Leave(object sender, System.EventArgs e)
+        {
+            if (_currSheet != null && _currSheet.Tag != null)
+            {
+                if (_currSheet.Tag is QExport.XLS.XlsSheet)
+                {
+                    // Any parse failure stores 0 instead of escaping from the Leave event. That
+                    // includes an empty box and a number beyond the Int32 range.
+                    try
+                    {
+                        ((QExport.XLS.XlsSheet)_currSheet.Tag).SkipRecCount = Convert.ToInt32(this.edSkipRecCount.Text);
+                    }
+                    catch 
+                    {
+                        ((QExport.XLS.XlsSheet)_currSheet.Tag).SkipRecCount = 0;
+                    }
+                    // The value is read back from the sheet rather than taken from the parse, so
+                    // the box shows exactly what was stored. "abc", an empty box or an
+                    // out-of-range number all come back as "0", and "007" comes back as "7".
+                    string s = ((QExport.XLS.XlsSheet)_currSheet.Tag).SkipRecCount.ToString();
+                    // The text is reassigned only when it differs, so a box that already matches
+                    // the stored value raises no further TextChanged.
+                    if (this.edSkipRecCount.Text != s) this.edSkipRecCount.Text = s;
+                    if (lvSheets.SelectedItems.Count > 1)
+                        ZalleVia.QExport.Common.QExportCommon.ForAllListViewItems(this.lvSheets, 
+                            new ZalleVia.QExport.Delegates.ListItemProc(SheetSkipRecCount), false, false);
+                }
+            }
+        }
+
+        private void edStartDataCol_Leave(object sender, System.EventArgs e)
+        {
+            if (_currSheet != null && _currSheet.Tag != null)
+            {
+                if (_currSheet.Tag is QExport.XLS.XlsSheet)
+                {
+                    // Convert.ToByte accepts only 0 to 255, so "256" or "-1" throws and the column
+                    // falls back to 0. The other count boxes use Convert.ToInt32 and keep negative
+                    // numbers.
+                    try
+                    {
+                        ((QExport.XLS.XlsSheet)_currSheet.Tag).StartDataCol = Convert.ToByte(this.edStartDataCol.Text);
+                    }
+                    catch 
+                    {
+                        ((QExport.XLS.XlsSheet)_currSheet.Tag).StartDataCol = 0;
+                    }
+                    string s = ((QExport.XLS.XlsSheet)_currSheet.Tag).StartDataCol.ToString();
+                    if (this.edStartDataCol.Text != s) this.edStartDataCol.Text = s;
+                    if (lvSheets.SelectedItems.Count > 1)
+                        ZalleVia.QExport.Common.QExportCommon.ForAllListViewItems(this.lvSheets, 
+                            new ZalleVia.QExport.Delegates.ListItemProc(SheetStartDataCol), false, false);
+                }
+            }
+        }
+
+        private void edExportRecCount_Leave(object sender, System.EventArgs e)
+        {
+            if (_currSheet != null && _currSheet.Tag != null)
+            {
+                if (_currSheet.Tag is QExport.XLS.XlsSheet)
+                {
+                    try
+                    {
+                        ((QExport.XLS.XlsSheet)_currSheet.Tag).ExportRecCount = Convert.ToInt32(this.edExportRecCount.Text);
+                    }
+                    catch 
+                    {
+                        ((QExport.XLS.XlsSheet)_currSheet.Tag).ExportRecCount = 0;
+                    }
+                    string s = ((QExport.XLS.XlsSheet)_currSheet.Tag).ExportRecCount.ToString();
+                    if (this.edExportRecCount.Text != s) this.edExportRecCount.Text = s;
+                    if (lvSheets.SelectedItems.Count > 1)
+                        ZalleVia.QExport.Common.QExportCommon.ForAllListViewItems(this.lvSheets, 
+                            new ZalleVia.QExport.Delegates.ListItemProc(SheetExportRecCount), false, false);
+                }
+            }
+        }
+
+        private void edHeaderRowCount_Leave(object sender, System.EventArgs e)
+        {
+            if (_currSheet != null && _currSheet.Tag != null)
+            {
+                if (_currSheet.Tag is QExport.XLS.XlsSheet)
+                {
+                    try
+                    {
+                        ((QExport.XLS.XlsSheet)_currSheet.Tag).HeaderRows = Convert.ToInt32(this.edHeaderRowCount.Text);
+                    }
+                    catch 
+                    {
+                        ((QExport.XLS.XlsSheet)_currSheet.Tag).HeaderRows = 0;
+                    }
+                    string s = ((QExport.XLS.XlsSheet)_currSheet.Tag).HeaderRows.ToString();
+                    if (this.edHeaderRowCount.Text != s) this.edHeaderRowCount.Text = s;
+                    if (lvSheets.SelectedItems.Count > 1)
+                        ZalleVia.QExport.Common.QExportCommon.ForAllListViewItems(this.lvSheets, 
+                            new ZalleVia.QExport.Delegates.ListItemProc(SheetHeaderRows), false, false);
+                }
+            }
+        }
+
+         private void mmHeader_TextChanged(object sender, System.EventArgs e)
+        {
+            // While _loading is true the change is ignored. This keeps text set from code during
+            // loading from being written back into a sheet.
+            if (_loading)
+                return;
+
+            if (_currSheet != null && _currSheet.Tag != null)
+            {
+                if (_currSheet.Tag is QExport.XLS.XlsSheet)
+                {
+                    ((QExport.XLS.XlsSheet)_currSheet.Tag).Header.Text = mmHeader.Text;
+                    if (lvSheets.SelectedItems.Count > 1)
+                        ZalleVia.QExport.Common.QExportCommon.ForAllListViewItems(this.lvSheets, 
+                            new ZalleVia.QExport.Delegates.ListItemProc(SheetHeader), false, false);
+                }
+            }
+        }
+
+        private void edFooterRowCount_Leave(object sender, System.EventArgs e)
+        {
+            if (_currSheet != null && _currSheet.Tag != null)
+            {
+                if (_currSheet.Tag is QExport.XLS.XlsSheet)
+                {
+                    try
+                    {
+                        ((QExport.XLS.XlsSheet)_currSheet.Tag).FooterRows = Convert.ToInt32(this.edFooterRowCount.Text);
+                    }
+                    catch 
+                    {
+                        ((QExport.XLS.XlsSheet)_currSheet.Tag).FooterRows = 0;
+                    }
+                    string s = ((QExport.XLS.XlsSheet)_currSheet.Tag).FooterRows.ToString();
+                    if (this.edFooterRowCount.Text != s) this.edFooterRowCount.Text = s;
+                    if (lvSheets.SelectedItems.Count > 1)
+                        ZalleVia.QExport.Common.QExportCommon.ForAllListViewItems(this.lvSheets, 
+                            new ZalleVia.QExport.Delegates.ListItemProc(SheetFooterRows), false, false);
+                }
+            }
+        }
+
+        private void mmFooter_TextChanged(object sender, System.EventArgs e)
+        {
+            if (_loading)
+                return;
+
+            if (_currSheet != null && _currSheet.Tag != null)
+            {
+                if (_currSheet.Tag is QExport.XLS.XlsSheet)
+                {
+                    ((QExport.XLS.XlsSheet)_currSheet.Tag).Footer.Text = mmFooter.Text;
+                    if (lvSheets.SelectedItems.Count > 1)
+                        ZalleVia.QExport.Common.QExportCommon.ForAllListViewItems(this.lvSheets, 
+                            new ZalleVia.QExport.Delegates.ListItemProc(SheetFooter), false, false);
+                }
+            }
+        }
+
+        /// <summary>
+        /// The format boxes store every keystroke at once and, with several sheets selected, pass
+        /// it to the others as well.
+        /// </summary>
+        private void edIntegerFormat_TextChanged(object sender, System.EventArgs e)
+        {
+            if (_currSheet != null && _currSheet.Tag != null)
+            {
+                if (_currSheet.Tag is QExport.XLS.XlsSheet)
+                {
+                    ((QExport.XLS.XlsSheet)_currSheet.Tag).Formats.IntegerFormat = edIntegerFormat.Text;
+                    if (lvSheets.SelectedItems.Count > 1)
+                        ZalleVia.QExport.Common.QExportCommon.ForAllListViewItems(this.lvSheets, 
+                            new ZalleVia.QExport.Delegates.ListItemProc(SheetIntegerFormat), false, false);
+                }
+            }
+        }
+
+        private void edFloatFormat_TextChanged(object sender, System.EventArgs e)
+        {
+            if (_currSheet != null && _currSheet.Tag != null)
+            {
+                if (_currSheet.Tag is QExport.XLS.XlsSheet)
+                {
+                    ((QExport.XLS.XlsSheet)_currSheet.Tag).Formats.FloatFormat = edFloatFormat.Text;
+                    if (lvSheets.SelectedItems.Count > 1)
+                        ZalleVia.QExport.Common.QExportCommon.ForAllListViewItems(this.lvSheets, 
+                            new ZalleVia.QExport.Delegates.ListItemProc(SheetFloatFormat), false, false);
+                }
+            }
+        }
+
+        private void edDateTimeFormat_TextChanged(object sender, System.EventArgs e)
+        {
+            if (_currSheet != null && _currSheet.Tag != null)
+            {
+                if (_currSheet.Tag is QExport.XLS.XlsSheet)
+                {
+                    ((QExport.XLS.XlsSheet)_currSheet.Tag).Formats.DateTimeFormat = edDateTimeFormat.Text;
+                    if (lvSheets.SelectedItems.Count > 1)
+                        ZalleVia.QExport.Common.QExportCommon.ForAllListViewItems(this.lvSheets, 
+                            new ZalleVia.QExport.Delegates.ListItemProc(SheetDateTimeFormat), false, false);
+                }
+            }
+        }
+
+        private void edTimeFormat_TextChanged(object sender, System.EventArgs e)
+        {
+            if (_currSheet != null && _currSheet.Tag != null)
+            {
+                if (_currSheet.Tag is QExport.XLS.XlsSheet)
+                {
+                    ((QExport.XLS.XlsSheet)_currSheet.Tag).Formats.TimeFormat = edTimeFormat.Text;
+                    if (lvSheets.SelectedItems.Count > 1)
+                        ZalleVia.QExport.Common.QExportCommon.ForAllListViewItems(this.lvSheets, 
+                            new ZalleVia.QExport.Delegates.ListItemProc(SheetTimeFormat), false, false);
+                }
+            }
+        }
+
+        private void edCurrencyFormat_TextChanged(object sender, System.EventArgs e)
+        {
+            if (_currSheet != null && _currSheet.Tag != null)
+            {
+                if (_currSheet.Tag is QExport.XLS.XlsSheet)
+                {
+                    ((QExport.XLS.XlsSheet)_currSheet.Tag).Formats.CurrencyFormat = edCurrencyFormat.Text;
+                    if (lvSheets.SelectedItems.Count > 1)
+                        ZalleVia.QExport.Common.QExportCommon.ForAllListViewItems(this.lvSheets, 
+                            new ZalleVia.QExport.Delegates.ListItemProc(SheetCurrencyFormat), false, false);
+                }
+            }
+        }
+
+        private void edBooleanTrue_TextChanged(object sender, System.EventArgs e)
+        {
+            if (_currSheet != null && _currSheet.Tag != null)
+            {
+                if (_currSheet.Tag is QExport.XLS.XlsSheet)
+                {
+                    ((QExport.XLS.XlsSheet)_currSheet.Tag).Formats.BooleanTrue = edBooleanTrue.Text;
+                    if (lvSheets.SelectedItems.Count > 1)
+                        ZalleVia.QExport.Common.QExportCommon.ForAllListViewItems(this.lvSheets, 
+                            new ZalleVia.QExport.Delegates.ListItemProc(SheetBooleanTrue), false, false);
+                }
+            }
+        }
+
+        private void edBooleanFalse_TextChanged(object sender, System.EventArgs e)
+        {
+            if (_currSheet != null && _currSheet.Tag != null)
+            {
+                if (_currSheet.Tag is QExport.XLS.XlsSheet)
+                {
+                    ((QExport.XLS.XlsSheet)_currSheet.Tag).Formats.BooleanFalse = edBooleanFalse.Text;
+                    if (lvSheets.SelectedItems.Count > 1)
+                        ZalleVia.QExport.Common.QExportCommon.ForAllListViewItems(this.lvSheets, 
+                            new ZalleVia.QExport.Delegates.ListItemProc(SheetBooleanFalse), false, false);
+                }
+            }
+        }
+
+        private void edNullString_TextChanged(object sender, System.EventArgs e)
+        {
+            if (_currSheet != null && _currSheet.Tag != null)
+            {
+                if (_currSheet.Tag is QExport.XLS.XlsSheet)
+                {
+                    ((QExport.XLS.XlsSheet)_currSheet.Tag).Formats.NullString = edNullString.Text;
+                    if (lvSheets.SelectedItems.Count > 1)
+                        ZalleVia.QExport.Common.QExportCommon.ForAllListViewItems(this.lvSheets, 
+                            new ZalleVia.QExport.Delegates.ListItemProc(SheetNullString), false, false);
+                }
+            }
+        }
+
+         private void btnResetFormats_Click(object sender, System.EventArgs e)
+        {
+            // This acts only when exactly one sheet is selected, and it takes that sheet from the
+            // selection rather than from _currSheet.
+            if ((lvSheets.SelectedItems.Count == 1) && (lvSheets.SelectedItems[0] != null) && lvSheets.SelectedItems[0].Tag != null)
+            {
+                if (lvSheets.SelectedItems[0].Tag is QExport.XLS.XlsSheet)
+                {
+                    ZalleVia.QExport.Base.QExportFormats forms = ((QExport.XLS.XlsSheet)lvSheets.SelectedItems[0].Tag).Formats;
+                    // The formats are reset first and then read back. Each Text assignment below
+                    // raises the matching TextChanged handler, which stores the same value in the
+                    // sheet again.
+                    forms.ResetFormats(lvSheets.SelectedItems[0].Tag);
+                    edIntegerFormat.Text = forms.IntegerFormat;
+                    edFloatFormat.Text = forms.FloatFormat;
+                    edDateTimeFormat.Text = forms.DateTimeFormat;
+                    edTimeFormat.Text = forms.TimeFormat;
+                    edCurrencyFormat.Text = forms.CurrencyFormat;
+                    edBooleanTrue.Text = forms.BooleanTrue;
+                    edBooleanFalse.Text = forms.BooleanFalse;
+                    edNullString.Text = forms.NullString;
+                }
+            }
+        }
+
+        private void mmExportedFields_TextChanged(object sender, System.EventArgs e)
+        {
+            if (_loading)
+                return;
+
+            // This text goes only to the current sheet, even when several sheets are selected.
+            if (_currSheet != null && _currSheet.Tag != null)
+            {
+                if (_currSheet.Tag is QExport.XLS.XlsSheet)
+                    ((QExport.XLS.XlsSheet)_currSheet.Tag).ExportedFields.Text = mmExportedFields.Text;
+            }
+        }
+
+        private void mmFieldCaptions_TextChanged(object sender, System.EventArgs e)
+        {
+            if (_loading)
+                return;
+
+            if (_currSheet != null && _currSheet.Tag != null)
+            {
+                if (_currSheet.Tag is QExport.XLS.XlsSheet)
+                    ((QExport.XLS.XlsSheet)_currSheet.Tag).Captions.Text = mmFieldCaptions.Text;
+            }
+        }
+
+        private void chbAutoCalcColWidth_CheckedChanged(object sender, System.EventArgs e)
+        {
+            if ((lvSheets.SelectedItems.Count == 1) && (lvSheets.SelectedItems[0] != null) && lvSheets.SelectedItems[0].Tag != null)
+            {
+                ((QExport.XLS.XlsSheet)lvSheets.SelectedItems[0].Tag).AutoCalcColWidth = chbAutoCalcColWidth.Checked;
+                // Hand-typed widths cannot be edited while column widths are calculated
+                // automatically.
+                mmFieldWidths.Enabled = !chbAutoCalcColWidth.Checked;
+            }
+        }
+
+        private void mmFieldWidths_TextChanged(object sender, System.EventArgs e)
+        {
+            if (_loading)
+                return;
+
+            if (_currSheet != null && _currSheet.Tag != null)
+            {
+                if (_currSheet.Tag is QExport.XLS.XlsSheet)
+                    ((QExport.XLS.XlsSheet)_currSheet.Tag).ColumnsWidth.Text = mmFieldWidths.Text;
+            }
+        }
+
+        private void mmUserFormats_TextChanged(object sender, System.EventArgs e)
+        {
+            if (_loading)
+                return;
+
+            if (_currSheet != null && _currSheet.Tag != null)
+            {
+                if (_currSheet.Tag is QExport.XLS.XlsSheet)
+                    ((QExport.XLS.XlsSheet)_currSheet.Tag).UserFormats.Text = mmUserFormats.Text;
+            }
+        }
+
+        private void btnXLSResetItem_Click(object sender, System.EventArgs e)
+        {
+            ListView lv = GetCurrFmtList();
+            if (lv != null)
+            {
+                if (MessageBox.Show("All selected item formats will be set default.\n\rWould you like to continue?", "Question",
+                    MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
+                {
+                    // SetCurrDefault runs before the list walk and TuneFormats after it, so the
+                    // controls are refreshed only once every item has been updated.
+                    SetCurrDefault();
+                    // The final argument is the only difference from btnXLSResetAll_Click, where
+                    // it is true. The confirmation text here names the selected items, and there
+                    // it names all items.
+                    ZalleVia.QExport.Common.QExportCommon.ForAllListViewCustomItems(lv, 
+                        new ZalleVia.QExport.Delegates.XlsCustomItemProc(XLSUpdateItemSetDefault), false, false);
+                    TuneFormats();
+                }
+            }
+        }
+
+        private void btnXLSResetAll_Click(object sender, System.EventArgs e)
+        {
+            ListView lv = GetCurrFmtList();
+            if (lv != null)
+            {
+                if (MessageBox.Show("All item formats will be set default.\n\rWould you like to continue?", "Question",
+                    MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
+                {
+                    SetCurrDefault();
+                    ZalleVia.QExport.Common.QExportCommon.ForAllListViewCustomItems(lv, 
+                        new ZalleVia.QExport.Delegates.XlsCustomItemProc(XLSUpdateItemSetDefault), false, true);
+                    TuneFormats();
+                }
+            }
+        }
+
+        private void btnFontColor_Click(object sender, System.EventArgs e)
+        {
+            QExport.XLS.XlsFont font = GetCurrFont();
+            if (font != null)
+            {
+                XlsColor color = font.Color;
+                XlsColor newColor = QExportXLSColorEditor.RunXLSColorEditor(color);
+                // The items and the button change only when the editor returns a colour different
+                // from the current one.
+                if (newColor != color)
+                {
+                    font.Color = newColor;
+                    ZalleVia.QExport.Common.QExportCommon.ForAllListViewCustomItems(GetCurrFmtList(), 
+                        new ZalleVia.QExport.Delegates.XlsCustomItemProc(XLSUpdateItemFontColor), false, false);
+                    btnFontColor.BackColor = ZalleVia.QExport.Common.QExportCommon.ColorByXLSColor(newColor);
+                }
+            }
+        }
+
+        private void btnBorderTopColor_Click(object sender, System.EventArgs e)
+        {
+            QExport.XLS.XlsBorders borders = GetCurrBorders();
+            if (borders != null)
+            {
+                XlsColor color = borders.Top.Color;
+                XlsColor newColor = QExportXLSColorEditor.RunXLSColorEditor(color);
+                // Unlike the font colour, the border colour is applied and passed on to the items
+                // even when it is unchanged.
+                borders.Top.Color = newColor;
+                ZalleVia.QExport.Common.QExportCommon.ForAllListViewCustomItems(GetCurrFmtList(), 
+                    new ZalleVia.QExport.Delegates.XlsCustomItemProc(XLSUpdateItemBorderTopColor), false, false);
+                // Invalidate makes the border combo box repaint with the new colour.
+                cbBorderTop.Invalidate();
+                btnBorderTopColor.BackColor = ZalleVia.QExport.Common.QExportCommon.ColorByXLSColor(newColor);
+            }
+        }
+
+        private void btnBorderBottomColor_Click(object sender, System.EventArgs e)
+        {
+        
+            QExport.XLS.XlsBorders borders = GetCurrBorders();
+            if (borders != null)
+            {
+                XlsColor color = borders.Bottom.Color;
+                XlsColor newColor = QExportXLSColorEditor.RunXLSColorEditor(color);
+                borders.Bottom.Color = newColor;
+                ZalleVia.QExport.Common.QExportCommon.ForAllListViewCustomItems(GetCurrFmtList(), 
+                    new ZalleVia.QExport.Delegates.XlsCustomItemProc(XLSUpdateItemBorderBottomColor), false, false);
+                cbBorderBottom.Invalidate();
+                btnBorderBottomColor.BackColor = ZalleVia.QExport.Common.QExportCommon.ColorByXLSColor(newColor);
+            }
+        }
+
+        private void btnBorderLeftColor_Click(object sender, System.EventArgs e)
+        {
+        
+            QExport.XLS.XlsBorders borders = GetCurrBorders();
+            if (borders != null)
+            {
+                XlsColor color = borders.Left.Color;
+                XlsColor newColor = QExportXLSColorEditor.RunXLSColorEditor(color);
+                borders.Left.Color = newColor;
+                ZalleVia.QExport.Common.QExportCommon.ForAllListViewCustomItems(GetCurrFmtList(), 
+                    new ZalleVia.QExport.Delegates.XlsCustomItemProc(XLSUpdateItemBorderLeftColor), false, false);
+                cbBorderLeft.Invalidate();
+                btnBorderLeftColor.BackColor = ZalleVia.QExport.Common.QExportCommon.ColorByXLSColor(newColor);
+            }
+        }
+
+        private void btnBorderRightColor_Click(object sender, System.EventArgs e)
+        {
+            QExport.XLS.XlsBorders borders = GetCurrBorders();
+            if (borders != null)
+            {
+                XlsColor color = borders.Right.Color;
+                XlsColor newColor = QExportXLSColorEditor.RunXLSColorEditor(color);
+                borders.Right.Color = newColor;
+                    ZalleVia.QExport.Common.QExportCommon.ForAllListViewCustomItems(GetCurrFmtList(), 
+                        new ZalleVia.QExport.Delegates.XlsCustomItemProc(XLSUpdateItemBorderRightColor), false, false);
+                    cbBorderRight.Invalidate();
+                    btnBorderRightColor.BackColor = ZalleVia.QExport.Common.QExportCommon.ColorByXLSColor(newColor);
+            }
+        }
+
+        private void btnXLSNoteBackgroundColor_Click(object sender, System.EventArgs e)
+        {
+            QExport.XLS.XlsCustomItem item = GetCurrFmtItem();
+            if (item != null)
+            {
+                // Black is only the dialog's starting value. For item types other than a note or a
+                // note format it stays Black and nothing is written back to the item.
+                Color startColor = System.Drawing.Color.Black;
+                Color newColor = System.Drawing.Color.Black;
+                switch (item.ItemType)
+                {
+                    case QExport.XLS.XlsItemType.itNoteFormat :
+                        startColor = ((QExport.XLS.XlsNoteFormat)item).BackgroundColor;                     	
+                        break;
+                    case QExport.XLS.XlsItemType.itNote :
+                        // A note keeps its colours in its Format, while a note format holds them
+                        // itself.
+                        startColor = ((QExport.XLS.XlsNote)item).Format.BackgroundColor;
+                        break;
+                }
+                colorDialog.Color = startColor;
+                if (colorDialog.ShowDialog() == DialogResult.OK)
+                {
+                    newColor = colorDialog.Color;
+                    if (newColor != startColor)
+                    {
+                        switch (item.ItemType)
+                        {
+                            case QExport.XLS.XlsItemType.itNoteFormat :
+                                ((QExport.XLS.XlsNoteFormat)item).BackgroundColor = newColor;                     	
+                                break;
+                            case QExport.XLS.XlsItemType.itNote :
+                                ((QExport.XLS.XlsNote)item).Format.BackgroundColor = newColor;
+                                break;
+                        }
+                    }
+                    // The button takes the dialog colour whenever OK is pressed, even when it
+                    // equals the old colour.
+                    btnXLSNoteBackgroundColor.BackColor = newColor;
+                }
+            }
+        }
+
+        private void btnXLSNoteForegroundColor_Click(object sender, System.EventArgs e)
+        {
+            QExport.XLS.XlsCustomItem item = GetCurrFmtItem();
+            if (item != null)
+            {
+                Color startColor = System.Drawing.Color.Black;
+                Color newColor = System.Drawing.Color.Black;
+                switch (item.ItemType)
+                {
+                    case QExport.XLS.XlsItemType.itNoteFormat :
+                        startColor = ((QExport.XLS.XlsNoteFormat)item).ForegroundColor;                     	
+                        break;
+                    case QExport.XLS.XlsItemType.itNote :
+                        startColor = ((QExport.XLS.XlsNote)item).Format.ForegroundColor;
+                        break;
+                }
+                colorDialog.Color = startColor;
+                if (colorDialog.ShowDialog() == DialogResult.OK)
+                {
+                    newColor = colorDialog.Color;
+                    if (newColor != startColor)
+                    {
+                        switch (item.ItemType)
+                        {
+                            case QExport.XLS.XlsItemType.itNoteFormat :
+                                ((QExport.XLS.XlsNoteFormat)item).ForegroundColor = newColor;                     	
+                                break;
+                            case QExport.XLS.XlsItemType.itNote :
+                                ((QExport.XLS.XlsNote)item).Format.ForegroundColor = newColor;
+                                break;
+                        }
+                    }
+                    btnXLSNoteForegroundColor.BackColor = newColor;
+                }
+            }
+        }
+
+
+    }
+}
+
+namespace ZalleVia.QExport.EventArgs
+{
+	/// <summary>
+	/// This carries the row, column and style of a data cell. All three are set once in the
+	/// constructor and are read-only afterwards.
+	/// </summary>
+	public class RtfGetDataStyleEventArgs : System.EventArgs {
+		private int _row;
+		private int _col;
+		private ZalleVia.QExport.RTF.RtfStyle _style;
+		public RtfGetDataStyleEventArgs(int Row, int Col, ZalleVia.QExport.RTF.RtfStyle Style)
+		{
+			_row = Row;
+			_col = Col;
+			_style = Style;
+		}
+		public int Row 
+		{
+			get 
+			{
+				return _row;
+			}
+		}
+		public int Col 
+		{
+			get 
+			{
+				return _col;
+			}	
+		}
+		public ZalleVia.QExport.RTF.RtfStyle Style 
+		{
+			get 
+			{
+				return _style;
+			}	
+		}
+	}
+}
+
+namespace ZalleVia.QExport.CollectionEditors
+{
+	 /// <summary>
+	 /// This design-time editor gives each new picture a unique default name within its QExportXLS
+	 /// component.
+	 /// </summary>
+	 internal class XlsPicturesCollectionEditor : System.ComponentModel.Design.CollectionEditor
+	{
+
+		public XlsPicturesCollectionEditor(Type Type) : base(Type)
+		{
+		}
+
+		/// <summary>
+		/// A new picture is named after the lowest unused "Picture_N". For example, with Picture_0
+		/// and Picture_2 present, the new one is Picture_1. Outside a QExportXLS component the name
+		/// is left as the base CreateInstance made it.
+		/// </summary>
+		protected override object CreateInstance(Type itemType) 
+		{
+			QExport.XLS.XlsPicture res = base.CreateInstance(itemType) as QExport.XLS.XlsPicture;
+			if ((Context != null) && (Context.Instance != null))
+			{
+				if (Context.Instance is ZalleVia.QExport.XLS.QExportXLS)
+				{
+					int i = 0;
+					// index only receives Find's output position and is not used afterwards.
+					int index = 0;
+					while ((Context.Instance as ZalleVia.QExport.XLS.QExportXLS).Pictures.Find(string.Format("Picture_{0}", i), ref index))
+						i++;
+					res.Name = string.Format("Picture_{0}", i);
+				}
+			}
+			return res;
+		}
+
+    }
+
+    /// <summary>
+    /// This design-time editor ties every cell to the data source and formats of the component or
+    /// sheet being edited.
+    /// </summary>
+    internal class XlsCellsCollectionEditor : System.ComponentModel.Design.CollectionEditor
+    {
+
+        public XlsCellsCollectionEditor(Type Type)
+            : base(Type)
+		{
+		}
+
+        /// <summary>
+        /// This copies the data source, command, table and list view onto both the cell and its
+        /// Format. It also takes the date-time format, float format and culture name from the
+        /// owner, which may be a QExportXLS component or an XlsSheet. Any other owner, or no
+        /// context, leaves the cell unchanged.
+        /// </summary>
+        private void SetSourceProps(ITypeDescriptorContext Context, QExport.XLS.XlsCell Cell)
+        {
+            if ((Context != null) && (Context.Instance != null))
+			{
+                if (Context.Instance is ZalleVia.QExport.XLS.QExportXLS)
+				{
+                    Cell.ExportSource = (Context.Instance as ZalleVia.QExport.XLS.QExportXLS).ExportSource;
+                    Cell.Format.ExportSource = (Context.Instance as ZalleVia.QExport.XLS.QExportXLS).ExportSource;
+                    Cell.Command = (Context.Instance as ZalleVia.QExport.XLS.QExportXLS).Command;
+                    Cell.Format.Command = (Context.Instance as ZalleVia.QExport.XLS.QExportXLS).Command;
+                    Cell.DataTable = (Context.Instance as ZalleVia.QExport.XLS.QExportXLS).DataTable;
+                    Cell.Format.DataTable = (Context.Instance as ZalleVia.QExport.XLS.QExportXLS).DataTable;
+                    Cell.ListView = (Context.Instance as ZalleVia.QExport.XLS.QExportXLS).ListView;
+                    Cell.Format.ListView = (Context.Instance as ZalleVia.QExport.XLS.QExportXLS).ListView;
+                    Cell.DateTimeFormat = ((Context.Instance as ZalleVia.QExport.XLS.QExportXLS).Formats).DateTimeFormat;
+                    // A cell's numeric format comes from the owner's FloatFormat.
+                    Cell.NumericFormat = ((Context.Instance as ZalleVia.QExport.XLS.QExportXLS).Formats).FloatFormat;
+                    Cell.CultureName = ((Context.Instance as ZalleVia.QExport.XLS.QExportXLS).Formats).CultureName;
+                }
+                else if (Context.Instance is ZalleVia.QExport.XLS.XlsSheet)
+                {
+                    Cell.ExportSource = (Context.Instance as ZalleVia.QExport.XLS.XlsSheet).ExportSource;
+                    Cell.Format.ExportSource = (Context.Instance as ZalleVia.QExport.XLS.XlsSheet).ExportSource;
+                    Cell.Command = (Context.Instance as ZalleVia.QExport.XLS.XlsSheet).Command;
+                    Cell.Format.Command = (Context.Instance as ZalleVia.QExport.XLS.XlsSheet).Command;
+                    Cell.DataTable = (Context.Instance as ZalleVia.QExport.XLS.XlsSheet).DataTable;
+                    Cell.Format.DataTable = (Context.Instance as ZalleVia.QExport.XLS.XlsSheet).DataTable;
+                    Cell.ListView = (Context.Instance as ZalleVia.QExport.XLS.XlsSheet).ListView;
+                    Cell.Format.ListView = (Context.Instance as ZalleVia.QExport.XLS.XlsSheet).ListView;
+                    Cell.DateTimeFormat = ((Context.Instance as ZalleVia.QExport.XLS.XlsSheet).Formats).DateTimeFormat;
+                    Cell.NumericFormat = ((Context.Instance as ZalleVia.QExport.XLS.XlsSheet).Formats).FloatFormat;
+                    Cell.CultureName = ((Context.Instance as ZalleVia.QExport.XLS.XlsSheet).Formats).CultureName;
+                }
+			}
+        }
+
+        protected override object CreateInstance(Type itemType)
+        {
+            QExport.XLS.XlsCell res = base.CreateInstance(itemType) as QExport.XLS.XlsCell;
+            SetSourceProps(Context, res);
+            return res;
+        }
+
+        protected override object[] GetItems(object editValue)
+        {
+            // Existing cells are refreshed from the owner every time the editor opens, not only
+            // new ones. This way they pick up later changes to the owner's source or formats.
+            if ((editValue != null) && (editValue is QExport.XLS.XlsCells))
+            {
+                foreach (QExport.XLS.XlsCell cell in (editValue as QExport.XLS.XlsCells))
+                    SetSourceProps(Context, cell);
+            }
+            return base.GetItems(editValue);
+        }
+    }
+}
+
+namespace ZalleVia.QExport.XML {
+	public class XmlOptions : System.ICloneable
+	{
+		/// <summary>
+		/// These initial values must match the DefaultValue attributes below. The designer skips
+		/// serialising a property whose value equals its DefaultValue, so a mismatch would silently
+		/// lose or alter settings.
+		/// </summary>
+		private string _version = "1.0";
+		private string _encoding = string.Empty;
+		private bool _standAlone = true;
+
+		public XmlOptions() 
+		{
+			
+		}
+
+		/// <summary>
+		/// The copy is a separate instance holding the same three values, so later changes to
+		/// either one do not reach the other.
+		/// </summary>
+		public object Clone() 
+		{
+			XmlOptions ex = new XmlOptions();
+			ex.StandAlone = StandAlone;
+			ex.Encoding = Encoding;
+			ex.Version = Version;
+			return ex;
+		}
+        
+        [
+        DefaultValue("1.0"),
+        Description("Displays the current XML version."),
+        DesignerSerializationVisibility(DesignerSerializationVisibility.Visible),
+        ]
+		public string Version 
+		{
+			get 
+			{
+				return _version;
+			}
+            set
+            {
+                if (value != _version)
+                {
+                    _version = value;
+                }
+            }
+		}
+
+        [
+        DefaultValue(""), 
+        Description("Allows you to set the encoding of the result document."),
+        DesignerSerializationVisibility(DesignerSerializationVisibility.Visible),
+        ]
+		public string Encoding 
+		{
+			get 
+			{
+				return _encoding;
+			}
+            set
+            {
+                if (value != _encoding)
+                {
+                    _encoding = value;
+                }
+            }
+		}
+
+        [
+        DefaultValue(true),
+        Description("If this option is true, then the result document will be standalone."),
+        DesignerSerializationVisibility(DesignerSerializationVisibility.Visible),
+        ]
+		public bool StandAlone 
+		{
+			get 
+			{
+				return _standAlone;
+			}
+            set
+            {
+                if (value != _standAlone)
+                {
+                    _standAlone = value;
+                }
+            }
+		}
+	}
+
+}
+
+
+namespace ZalleVia.QExport.XLS
+{
+    /// <summary>
+    /// This pairs a spreadsheet number-format string with an index. Two formats count as equal by
+    /// their string alone.
+    /// </summary>
+    internal class XlsTextFormat
+    {
+		
+		private ushort _formatIndex;
+		/// <summary>
+		/// A new format starts as "General" with index 0.
+		/// </summary>
+		private string _formatString = "General";
+
+		public XlsTextFormat()
+		{
+		}
+
+		public bool IsEqual(XlsTextFormat TextFormat) 
+		{
+			// A null format is never equal.
+			if (TextFormat == null)
+				return false;
+
+			// Only FormatString decides equality, and FormatIndex is ignored. string.Compare here
+			// is case-sensitive and culture-sensitive, so "general" and "General" are not equal.
+			return (string.Compare(_formatString, TextFormat.FormatString) == 0);
+		}
+
+		public UInt16 FormatIndex 
+		{
+			get 
+			{
+				return _formatIndex;
+			}
+			set
+			{
+				_formatIndex = value;
+			}
+		}
+
+		public string FormatString 
+		{
+			get 
+			{
+				return _formatString;
+			}
+			set 
+			{
+				_formatString = value;
+			}
+		}
+
+    }
+
+
+}

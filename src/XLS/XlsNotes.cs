@@ -1,0 +1,28 @@
+using System;
+using ZalleVia.QExport.Collections;
+
+namespace ZalleVia.QExport.XLS
+{
+    public class XlsNotes : Collection
+    {
+        public XlsNotes(object Holder)
+        {
+            _holder = Holder;
+        }
+
+        /// <summary>
+        /// Hides the base Add so the typed item passed in is returned, allowing chained calls.
+        /// </summary>
+        new public XlsNote Add(XlsNote Item)
+        {
+            base.Add(Item);
+            return Item;
+        }
+
+        new public XlsNote this[int Index]
+        {
+            get { return base[Index] as XlsNote; }
+            set { base[Index] = value; }
+        }
+    }
+}
