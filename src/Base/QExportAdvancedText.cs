@@ -64,7 +64,7 @@ namespace ZalleVia.QExport.Base
 				Header.SetStrings(over as string[]);
 				for (int i = 0; i < Header.Count; i++)
 				{
-					Header[i] = Header[i] + '=' + IniFile.ReadValue("HEADER", Header[i], String.Empty);
+					Header[i] = IniFile.ReadValue("HEADER", Header[i], String.Empty);
 				}
 			}
 
@@ -74,7 +74,7 @@ namespace ZalleVia.QExport.Base
 				Footer.SetStrings(over as string[]);
 				for (int i = 0; i < Footer.Count; i++)
 				{
-					Footer[i] = Footer[i] + '=' + IniFile.ReadValue("FOOTER", Footer[i], String.Empty);
+					Footer[i] = IniFile.ReadValue("FOOTER", Footer[i], String.Empty);
 				}
 			}
 		}

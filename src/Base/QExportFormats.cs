@@ -4,7 +4,6 @@ using System.Drawing.Design;
 
 using ZalleVia.QExport.Common;
 using ZalleVia.QExport.PropEditors;
-using ZalleVia.QExport.Resources;
 using ZalleVia.QExport.XLS;
 
 namespace ZalleVia.QExport.Base

@@ -51,7 +51,8 @@ namespace ZalleVia.QExport.TXT
         }
         /// <summary>
         /// Abort reads this to decide whether TXT footers or the SYLK end record are written.
-        /// BeginExportMethod sets it to stFetching for DIF.
+        /// BeginExportMethod sets it to stFetching for the DIF pass and to stWritting
+        /// when it ends.
         /// </summary>
         private ExportState _exportState;
         #endregion
@@ -555,7 +556,7 @@ namespace ZalleVia.QExport.TXT
                     // A reader source is opened while holding a lock on this component. The
                     // finally block closes the reader and releases the lock, including on the
                     // abort return.
-                    if (ExportSource == QExportSource.esSqlDataReader)
+                    if (ExportSource == QExportSource.esCommand)
                     {
                         Monitor.Enter(this);
                         QExportCommon.DataReader = Command.ExecuteReader();
@@ -574,6 +575,7 @@ namespace ZalleVia.QExport.TXT
                                 return;
                             }
                             Next();
+                            _totalRows++;
                             RaiseRecordFetched(RecordCounter);
                             // Sleep(0) gives up the rest of the time slice so other ready threads
                             // can run during the pass.
@@ -582,7 +584,7 @@ namespace ZalleVia.QExport.TXT
                     }
                     finally
                     {
-                        if (ExportSource == QExportSource.esSqlDataReader)
+                        if (ExportSource == QExportSource.esCommand)
                         {
                             QExportCommon.DataReader.Close();
                             Monitor.Exit(this);
@@ -610,6 +612,7 @@ namespace ZalleVia.QExport.TXT
                     }
                     break;
             }//switch
+            _exportState = ExportState.stWritting;
         }
 
         /// <summary>

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Drawing.Design;
 
 using ZalleVia.QExport.Common;
-using ZalleVia.QExport.Params;
 using ZalleVia.QExport.Collections;
 using ZalleVia.QExport.PropEditors;
 using ZalleVia.QExport.CollectionEditors;

@@ -7,7 +7,6 @@ using System.Drawing.Design;
 using System.ComponentModel;
 using ZalleVia.QExport.Base;
 using ZalleVia.QExport.Common;
-using ZalleVia.QExport.Params;
 using ZalleVia.QExport.PropEditors;
 using ZalleVia.QExport.Collections;
 

@@ -1,0 +1,9 @@
+namespace ZalleVia.QExport.EventArgs
+{
+	/// <summary>
+	/// Contains the event data for the GetAggregateParams event.
+	/// </summary>
+	public class GetAggregateParamsEventArgs : System.EventArgs
+	{
+	}
+}
