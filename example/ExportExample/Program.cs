@@ -4,6 +4,9 @@ using System.IO;
 
 using ZalleVia.QExport.Base;
 using ZalleVia.QExport.TXT;
+using ZalleVia.QExport.XML;
+using ZalleVia.QExport.LaTeX;
+using ZalleVia.QExport.RTF;
 
 namespace ExportExample
 {
@@ -47,12 +50,60 @@ namespace ExportExample
 			}
 		}
 
+		private static void ExportMarkup(DataTable Table, string Folder)
+		{
+			QExportXML xml = new QExportXML();
+			xml.ExportSource = QExportSource.esDataTable;
+			xml.DataTable = Table;
+			xml.FileName = Path.Combine(Folder, "products.xml");
+			xml.Formats.CultureName = "en-US";
+			xml.Execute();
+			Console.WriteLine("wrote " + xml.FileName);
+
+			QExportLaTeX tex = new QExportLaTeX();
+			tex.ExportSource = QExportSource.esDataTable;
+			tex.DataTable = Table;
+			tex.FileName = Path.Combine(Folder, "products.tex");
+			tex.Header.Add("Stock list of the example shop");
+			tex.Footer.Add("End of the stock list");
+			tex.Formats.CultureName = "en-US";
+			tex.Execute();
+			Console.WriteLine("wrote " + tex.FileName);
+
+			QExportRTF rtf = new QExportRTF();
+			rtf.ExportSource = QExportSource.esDataTable;
+			rtf.DataTable = Table;
+			rtf.FileName = Path.Combine(Folder, "products.rtf");
+			rtf.Header.Add("Stock list of the example shop");
+			rtf.Footer.Add("End of the stock list");
+			rtf.Formats.CultureName = "en-US";
+			rtf.Options.CaptionStyle.Font = new System.Drawing.Font("Arial", 10, System.Drawing.FontStyle.Bold);
+			// Cell widths are counted in characters; these fit a landscape page.
+			rtf.ColumnsWidth.AddRange(new string[] { "Name=12", "Qty=4", "Price=6", "Added=19", "InStock=7" });
+			rtf.Options.PageOrientation = QExportPageOrientation.poLandscape;
+			rtf.Options.StripType = RtfStripType.stRow;
+			RtfStripStyle plain = new RtfStripStyle();
+			RtfStripStyle shaded = new RtfStripStyle();
+			shaded.AllowBackground = true;
+			shaded.BackgroundColor = System.Drawing.Color.LightGray;
+			rtf.Options.StripStyles.Add(plain);
+			rtf.Options.StripStyles.Add(shaded);
+			// The Name column is bold.
+			rtf.GetDataStyle += delegate(object Sender, ZalleVia.QExport.EventArgs.RtfGetDataStyleEventArgs e)
+			{
+				if (e.Col == 0) e.Style.Font = new System.Drawing.Font(e.Style.Font, System.Drawing.FontStyle.Bold);
+			};
+			rtf.Execute();
+			Console.WriteLine("wrote " + rtf.FileName);
+		}
+
 		private static int Main(string[] args)
 		{
 			string folder = args.Length > 0 ? args[0] : "out";
 			Directory.CreateDirectory(folder);
 			DataTable table = BuildTable();
 			ExportText(table, folder);
+			ExportMarkup(table, folder);
 			return 0;
 		}
 	}

@@ -133,7 +133,7 @@ namespace ZalleVia.QExport.LaTeX
 			string docParams = this._options.DocumentParams;			
 			// LaTeX 2.09 uses \documentstyle and has no inputenc, babel or custom preamble; every
 			// other version uses \documentclass and gets them.
-			if (this._options.LaTeXVersion == LaTeXVersion.lv209)
+			if (this._options.LaTeXVersion == LaTeXVersion.LaTeX209)
 			{
 				if (docParams.Length > 0)
 				{
