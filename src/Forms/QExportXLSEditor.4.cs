@@ -177,7 +177,7 @@ namespace ZalleVia.QExport.Forms
 								QExportCommon.XLSCustomFormatEditFontStyle(Item, XlsFontStyle.xfsBold, true);
 								break;
 							case 6:
-								((XlsFormat) Item).Font.Color = XlsColor.Blue;
+								((XlsFormat) Item).Font.Color = XlsColor.clBlue;
 								((XlsFormat) Item).Font.Underline = XlsFontUnderline.fulSingle;
 								break;
 						}

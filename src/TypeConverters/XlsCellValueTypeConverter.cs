@@ -2,7 +2,6 @@ using System;
 using System.Globalization;
 using System.ComponentModel;
 using System.Drawing.Design;
-using ZalleVia.Xls.ExcelFile;
 using ZalleVia.QExport.XLS;
 using ZalleVia.Xls.Common;
 using System.Windows.Forms;
@@ -75,6 +74,9 @@ namespace ZalleVia.QExport.TypeConverters
 					XlsCell cell = context.Instance as XlsCell;
 					// Output uses the cell's own culture; an unknown culture name throws here.
 					CultureInfo cul = new CultureInfo(cell.CultureName);
+					// A value still held as the text it was typed as (the settings dialog stores
+					// the text box's string) is shown as it is.
+					if (value is string) return value;
           switch(cell.CellType)
           {
 					  // Each cast expects the value to match CellType, e.g. a double for

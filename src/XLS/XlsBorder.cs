@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using ZalleVia.Xls.ExcelFile;
 using ZalleVia.QExport.TypeConverters;
 using ZalleVia.QExport.Collections;
 using ZalleVia.Xls.Common;

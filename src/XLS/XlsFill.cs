@@ -1,7 +1,6 @@
 using System;
 using System.Drawing.Design;
 using ZalleVia.QExport.PropEditors;
-using ZalleVia.Xls;
 using ZalleVia.Xls.Common;
 
 namespace ZalleVia.QExport.XLS
