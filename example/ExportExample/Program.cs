@@ -47,12 +47,30 @@ namespace ExportExample
 			}
 		}
 
+		private static void SpreadsheetSettings(DataTable Table, string Folder)
+		{
+			ZalleVia.QExport.XLS.QExportXLS xls = new ZalleVia.QExport.XLS.QExportXLS();
+			xls.ExportSource = QExportSource.esDataTable;
+			xls.DataTable = Table;
+			ZalleVia.QExport.XLS.XlsSheet sheet = new ZalleVia.QExport.XLS.XlsSheet();
+			xls.Sheets.Add(sheet);
+			sheet.LoadFromQExportXLS();
+			sheet.Title = "Products";
+			sheet.FieldFormats.Add(new ZalleVia.QExport.XLS.XlsFieldFormat()).FieldName = "Price";
+			sheet.Cells.Add(new ZalleVia.QExport.XLS.XlsCell()).Value = "Stock list";
+			sheet.SaveToQExportXLS();
+			xls.Sheets.Clear();
+			Console.WriteLine("spreadsheet settings: sheet \"" + xls.Title + "\", " + xls.FieldFormats.Count +
+				" column format, " + xls.Cells.Count + " cell \"" + xls.Cells[0].Value + "\" (no file is written)");
+		}
+
 		private static int Main(string[] args)
 		{
 			string folder = args.Length > 0 ? args[0] : "out";
 			Directory.CreateDirectory(folder);
 			DataTable table = BuildTable();
 			ExportText(table, folder);
+			SpreadsheetSettings(table, folder);
 			return 0;
 		}
 	}
