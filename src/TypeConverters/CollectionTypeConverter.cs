@@ -6,15 +6,14 @@ using System.Globalization;
 namespace ZalleVia.QExport.TypeConverters
 {
 	/// <summary>
-	/// Expands a collection item in the property grid and lets the designer serialize it as
-	/// new X() followed by its property settings.
+	/// Expands a collection item in the property grid and lets the designer write it as
+	/// "new X()" followed by its property settings.
 	/// </summary>
 	internal class CollectionTypeConverter : ExpandableObjectConverter
 	{
 		public override bool CanConvertTo(ITypeDescriptorContext context, Type destinationType)
 		{
-			if (destinationType == typeof(InstanceDescriptor))
-				return true;
+			if (destinationType == typeof(InstanceDescriptor)) return true;
 			return base.CanConvertTo(context, destinationType);
 		}
 
