@@ -11,8 +11,6 @@ using System.Data.OleDb;
 using ZalleVia.QExport.Base;
 using ZalleVia.QExport.Collections;
 using ZalleVia.QExport.Common;
-using ZalleVia.QExport.DBF;
-using ZalleVia.QExport.LaTeX;
 using ZalleVia.QExport.PropEditors;
 
 namespace ZalleVia.QExport.Access

@@ -252,6 +252,8 @@ namespace ZalleVia.QExport.Base
 						GetFieldInfo(new DataColumn(h.Text, typeof(string)), Columns.Add(h.Text, null));
 					break;
 			}
+			// QExportColumns.Add gives a command column its default format after GetFieldInfo.
+			foreach (QExportColumn c in Columns) if (UserFormats.IndexOfName(c.Name) >= 0) c.Format = UserFormats.GetValue(c.Name);
 			_exportRow = new QExportRow(Columns, Formats, Culture, new QExportGetColData(GetCurrentColData));
 			for (int i = 0; i < Columns.Count; i++)
 			{
@@ -291,7 +293,7 @@ namespace ZalleVia.QExport.Base
 			Column.IsNumeric = Column.ColType <= QExportColType.ectCurrency;
 			Column.IsString = Column.ColType == QExportColType.ectString;
 			Column.IsBlob = t == typeof(byte[]);
-			Column.Length = SourceField.MaxLength > 0 ? SourceField.MaxLength : 0;
+			Column.Length = SourceField.MaxLength > 0 ? SourceField.MaxLength : Column.IsString && !Column.IsBlob ? width : 0;
 			Column.Size = Column.Length;
 			Column.SQLType = t.Name;
 			Column.AllowFormat = true;
