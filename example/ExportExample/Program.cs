@@ -1,6 +1,8 @@
 using System;
 using System.Data;
 using System.IO;
+using System.Windows.Forms;
+using Mono.Data.Sqlite;
 
 using ZalleVia.QExport.Base;
 using ZalleVia.QExport.TXT;
@@ -47,12 +49,53 @@ namespace ExportExample
 			}
 		}
 
+		/// <summary>
+		/// Exports the table as CSV from each kind of source: the DataTable itself, a ListView
+		/// filled from it, and a command over a SQLite file the rows are inserted into.
+		/// </summary>
+		private static void ExportSources(DataTable Table, string Folder)
+		{
+			string db = Path.Combine(Folder, "products.db");
+			File.Delete(db);
+			using (ListView listView = new ListView())
+			using (SqliteConnection connection = new SqliteConnection("Data Source=" + db))
+			{
+				foreach (DataColumn column in Table.Columns) listView.Columns.Add(column.ColumnName);
+				connection.Open();
+				new SqliteCommand("create table products (name text, qty integer, price real, added datetime, instock boolean)", connection).ExecuteNonQuery();
+				SqliteCommand insert = new SqliteCommand("insert into products values (@name, @qty, @price, @added, @instock)", connection);
+				foreach (DataRow row in Table.Rows)
+				{
+					string[] texts = new string[Table.Columns.Count];
+					for (int i = 0; i < texts.Length; i++) texts[i] = Convert.ToString(row[i]);
+					listView.Items.Add(new ListViewItem(texts));
+					insert.Parameters.Clear();
+					foreach (DataColumn column in Table.Columns) insert.Parameters.AddWithValue("@" + column.ColumnName, row[column]);
+					insert.ExecuteNonQuery();
+				}
+				foreach (QExportSource source in new[] { QExportSource.esDataTable, QExportSource.esListView, QExportSource.esCommand })
+				{
+					QExportTXT export = new QExportTXT();
+					export.ExportSource = source;
+					export.DataTable = Table;
+					export.ListView = listView;
+					export.Command = new SqliteCommand("select * from products order by rowid", connection);
+					export.ExportType = QExportTextType.etCSV;
+					export.FileName = Path.Combine(Folder, "products-" + source.ToString().Substring(2).ToLower() + ".csv");
+					export.Formats.CultureName = "en-US";
+					export.Execute();
+					Console.WriteLine("wrote " + export.FileName);
+				}
+			}
+		}
+
 		private static int Main(string[] args)
 		{
 			string folder = args.Length > 0 ? args[0] : "out";
 			Directory.CreateDirectory(folder);
 			DataTable table = BuildTable();
 			ExportText(table, folder);
+			ExportSources(table, folder);
 			return 0;
 		}
 	}
