@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using System.IO;
 
 using ZalleVia.Xls;
-using ResourcesSource = ZalleVia.QExport.Localization.Resources;
 
 namespace ZalleVia.QExport.Forms
 {
@@ -399,15 +398,6 @@ namespace ZalleVia.QExport.Forms
 		private System.Windows.Forms.Label lbXLSMergedCellsLastCol;
 		private System.Windows.Forms.Label lbXLSMergedCellsFirstCol;
 		private System.Windows.Forms.ColorDialog colorDialog;
-
-		/// <summary>
-		/// The constructor only builds the controls. Sheet data and the option values are not
-		/// loaded until the Load event runs QExportXLSEditor_Load, so code in the constructor must
-		/// not rely on them.
-		/// </summary>
-		public QExportXLSEditor() {
-			InitializeComponent();
-		}
 
 		#region Windows Form Designer generated code
 

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Data.Common;
 using ZalleVia.QExport;
-using ZalleVia.QExport.Data;
 using ZalleVia.QExport.XLS;
 using ZalleVia.QExport.Common;
 using ZalleVia.Xls.Common;

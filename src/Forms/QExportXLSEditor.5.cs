@@ -2,15 +2,11 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-using ZalleVia.Common;
-using BrightIdeasSoftware;
-using DevManagerControls;
 using ZalleVia.QExport.Common;
 using ZalleVia.QExport.XLS;
 using ZalleVia.QExport.XLS.Common;
 using ZalleVia.QExport.XLS.INIFiles;
 
-using ExceptionManagerControl;
 
 namespace ZalleVia.QExport.Forms
 {

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using ZalleVia.QExport.Common;
 using ZalleVia.QExport.XLS;
 using ZalleVia.QExport.Delegates;
-using ZalleVia.QExport.KeyProcessing;
 using ZalleVia.QExport.Localization;
 
 

@@ -7,6 +7,8 @@ using ZalleVia.QExport.XLS;
 
 namespace ZalleVia.QExport.Forms
 {
+	using EventArgs = System.EventArgs;
+
 	public partial class QExportXLSEditor : Form
 	{
 		#region Methods

@@ -9,6 +9,8 @@ using ZalleVia.Xls.Common;
 
 namespace ZalleVia.QExport.Forms
 {
+	using EventArgs = System.EventArgs;
+
     /// <summary>
 	/// Редактор параметров экспорта в XLS.
 	/// </summary>

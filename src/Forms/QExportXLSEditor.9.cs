@@ -9,6 +9,8 @@ using ZalleVia.Xls.Common;
 
 namespace ZalleVia.QExport.Forms
 {
+	using EventArgs = System.EventArgs;
+
     /// <summary>
     /// Excel Extensions Editor form
     /// </summary>
@@ -253,7 +255,7 @@ namespace ZalleVia.QExport.Forms
             // The same box edits a different field depending on the chart's position type. The
             // position type must therefore be settled before this box is left, or the number lands
             // in the other field.
-            if (((XlsChart)item).Position.PositionType == XlsPositionType.ptAutomatic)
+            if (((XlsChart)item).Position.PositionType == XlsChartPositionType.cptAuto)
             {
                 // Automatic mode takes any Int32. Text that does not parse, including an empty
                 // box, is stored as 0.
@@ -294,7 +296,7 @@ namespace ZalleVia.QExport.Forms
             if (item == null || item.ItemType != XlsItemType.itChart)
                 return;
 
-            if (((XlsChart)item).Position.PositionType == XlsPositionType.ptAutomatic)
+            if (((XlsChart)item).Position.PositionType == XlsChartPositionType.cptAuto)
             {
                 try
                 {
@@ -331,7 +333,7 @@ namespace ZalleVia.QExport.Forms
             if (item == null || item.ItemType != XlsItemType.itChart)
                 return;
 
-            if (((XlsChart)item).Position.PositionType == XlsPositionType.ptAutomatic)
+            if (((XlsChart)item).Position.PositionType == XlsChartPositionType.cptAuto)
             {
                 try
                 {
@@ -368,7 +370,7 @@ namespace ZalleVia.QExport.Forms
             if (item == null || item.ItemType != XlsItemType.itChart)
                 return;
 
-            if (((XlsChart)item).Position.PositionType == XlsPositionType.ptAutomatic)
+            if (((XlsChart)item).Position.PositionType == XlsChartPositionType.cptAuto)
             {
                 try
                 {

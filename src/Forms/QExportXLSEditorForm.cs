@@ -7,9 +7,7 @@ namespace ZalleVia.QExport.Forms
     using System.Windows.Forms;
     using ZalleVia.QExport.Base;
     using ZalleVia.QExport.Common;
-    using ZalleVia.QExport.Design;
     using ZalleVia.QExport.Delegates;
-    using ZalleVia.QExport.QLocalization;
     using ZalleVia.QExport.XLS;
 
     public partial class QExportXLSEditor : Form
