@@ -56,6 +56,11 @@ namespace ZalleVia.QExport.Forms
 			// Required for Windows Form Designer support
 			//
 			InitializeComponent();
+			// The .resx stores no image strips, so each list gets blank images for the indexes
+			// its controls use (up to 13).
+			foreach (System.Windows.Forms.ImageList imageList in new System.Windows.Forms.ImageList[] { ilMain, ilListView, ilFont, ilBorders })
+				while (imageList.Images.Count < 14)
+					imageList.Images.Add(new System.Drawing.Bitmap(16, 16));
 			// The combo is filled with family names, not Font objects, so each item is a plain
 			// string and nothing in the list owns a GDI font handle.
 			System.Drawing.Text.InstalledFontCollection installedFonts = new System.Drawing.Text.InstalledFontCollection();
