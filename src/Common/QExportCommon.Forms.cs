@@ -209,7 +209,8 @@ namespace ZalleVia.QExport.Common
 		#region Prompts
 
 		/// <summary>
-		/// The names of the columns of the sheet's source.
+		/// The names of the columns of the sheet's source, for the column prompt and the chart and
+		/// series column pickers.
 		/// </summary>
 		internal static string[] SheetColumnNames(XlsSheet Sheet)
 		{
@@ -219,21 +220,13 @@ namespace ZalleVia.QExport.Common
 				case QExportSource.esCommand:
 					if (Sheet.Command == null || Sheet.Command.Connection == null)
 						break;
-					bool opened = Sheet.Command.Connection.State != ConnectionState.Open;
-					if (opened)
+					// The connection stays open; the dialog closes it when it returns.
+					if (Sheet.Command.Connection.State != ConnectionState.Open)
 						Sheet.Command.Connection.Open();
-					try
+					using (IDataReader reader = Sheet.Command.ExecuteReader(CommandBehavior.SchemaOnly))
 					{
-						using (IDataReader reader = Sheet.Command.ExecuteReader(CommandBehavior.SchemaOnly))
-						{
-							for (int i = 0; i < reader.FieldCount; i++)
-								names.Add(reader.GetName(i));
-						}
-					}
-					finally
-					{
-						if (opened)
-							Sheet.Command.Connection.Close();
+						for (int i = 0; i < reader.FieldCount; i++)
+							names.Add(reader.GetName(i));
 					}
 					break;
 				case QExportSource.esDataTable:

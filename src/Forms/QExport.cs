@@ -622,46 +622,6 @@ namespace ZalleVia.QExport.Forms
     }
 }
 
-namespace ZalleVia.QExport.EventArgs
-{
-	/// <summary>
-	/// This carries the row, column and style of a data cell. All three are set once in the
-	/// constructor and are read-only afterwards.
-	/// </summary>
-	public class RtfGetDataStyleEventArgs : System.EventArgs {
-		private int _row;
-		private int _col;
-		private ZalleVia.QExport.RTF.RtfStyle _style;
-		public RtfGetDataStyleEventArgs(int Row, int Col, ZalleVia.QExport.RTF.RtfStyle Style)
-		{
-			_row = Row;
-			_col = Col;
-			_style = Style;
-		}
-		public int Row 
-		{
-			get 
-			{
-				return _row;
-			}
-		}
-		public int Col 
-		{
-			get 
-			{
-				return _col;
-			}	
-		}
-		public ZalleVia.QExport.RTF.RtfStyle Style 
-		{
-			get 
-			{
-				return _style;
-			}	
-		}
-	}
-}
-
 namespace ZalleVia.QExport.XML {
 	public class XmlOptions : System.ICloneable
 	{

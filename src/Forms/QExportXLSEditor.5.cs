@@ -4,8 +4,6 @@ using System.Windows.Forms;
 
 using ZalleVia.QExport.Common;
 using ZalleVia.QExport.XLS;
-using ZalleVia.QExport.XLS.Common;
-using ZalleVia.QExport.XLS.INIFiles;
 
 
 namespace ZalleVia.QExport.Forms

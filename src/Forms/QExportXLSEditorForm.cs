@@ -1028,13 +1028,10 @@ namespace ZalleVia.QExport.Forms
                 // columns of this sheet's source.
                 cbXLSChartCategoryLabelColumn.Items.Clear();
                 cbXLSSeriesColumn.Items.Clear();
-                QExportColumns _Columns = new QExportColumns(Sheet, null);
-
-                _Columns.Fill(true);
-                foreach (QExportColumn _Column in _Columns)
+                foreach (string _Column in QExportCommon.SheetColumnNames(Sheet))
                 {
-                    cbXLSChartCategoryLabelColumn.Items.Add(_Column.Name);
-                    cbXLSSeriesColumn.Items.Add(_Column.Name);
+                    cbXLSChartCategoryLabelColumn.Items.Add(_Column);
+                    cbXLSSeriesColumn.Items.Add(_Column);
                 }
             }
             finally
