@@ -88,6 +88,9 @@ namespace ZalleVia.QExport.Forms
 					{
 						((XlsFormat)lvStyles.SelectedItems[0].Tag).Index = ((XlsFormat)lvStyles.SelectedItems[0].Tag).Index - 1;
 					}
+					// A sheet moves in the component's Sheets as well, so the new order is exported.
+					else if (ListView == lvSheets)
+						((XlsSheet)lvSheets.SelectedItems[0].Tag).Index = ((XlsSheet)lvSheets.SelectedItems[0].Tag).Index - 1;
 
 					// The ListViewItem objects stay where they are, and only their contents are
 					// exchanged. Text, Tag, Checked, ImageIndex and the subitem texts all move, so
@@ -158,6 +161,9 @@ namespace ZalleVia.QExport.Forms
 					{
 						((XlsFormat)lvStyles.SelectedItems[0].Tag).Index = ((XlsFormat)lvStyles.SelectedItems[0].Tag).Index + 1;
 					}
+					// A sheet moves in the component's Sheets as well, so the new order is exported.
+					else if (ListView == lvSheets)
+						((XlsSheet)lvSheets.SelectedItems[0].Tag).Index = ((XlsSheet)lvSheets.SelectedItems[0].Tag).Index + 1;
 
 					ItemSubItems = new ArrayList();
 

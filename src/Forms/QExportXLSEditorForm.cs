@@ -777,13 +777,13 @@ namespace ZalleVia.QExport.Forms
         {
             if (Item.Selected)
             {
-                // Index 2 is the data format slot bound in FillLists. A selected item receives the
-                // result of Clone(), not the slot's own object.
+                // Index 2 is the data format slot bound in FillLists. A selected column format
+                // takes a copy of the slot's formatting; its field name and aggregate stay.
                 if ((lvOptions.Items.Count >= 3) &&
                     (lvOptions.Items[2].Tag != null) &&
                     (lvOptions.Items[2].Tag is XlsFormat))
                 {
-                    Item.Tag = ((XlsFormat)lvOptions.Items[2].Tag).Clone();
+                    ((XlsFieldFormat)Item.Tag).Assign(lvOptions.Items[2].Tag);
                 }
             }
         }
@@ -798,7 +798,14 @@ namespace ZalleVia.QExport.Forms
                     (Item.Tag != null) &&
                     (Item.Tag is XlsFormat))
                 {
-                    lvOptions.Items[2].Tag = ((XlsFormat)Item.Tag).Clone();
+                    // The sheet's data format (the slot's Tag) takes a copy of the formatting.
+                    XlsFormat dataFormat = (XlsFormat)lvOptions.Items[2].Tag;
+                    dataFormat.Font = ((XlsFormat)Item.Tag).Font;
+                    dataFormat.Borders = ((XlsFormat)Item.Tag).Borders;
+                    dataFormat.Fill = ((XlsFormat)Item.Tag).Fill;
+                    dataFormat.Alignment = ((XlsFormat)Item.Tag).Alignment;
+                    dataFormat.Wrap = ((XlsFormat)Item.Tag).Wrap;
+                    dataFormat.Rotation = ((XlsFormat)Item.Tag).Rotation;
                 }
             }
         }
