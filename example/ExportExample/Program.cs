@@ -4,6 +4,7 @@ using System.IO;
 
 using ZalleVia.QExport.Base;
 using ZalleVia.QExport.TXT;
+using ZalleVia.QExport.XLS;
 
 namespace ExportExample
 {
@@ -47,12 +48,42 @@ namespace ExportExample
 			}
 		}
 
+		/// <summary>
+		/// Opens the spreadsheet settings dialog on a QExportXLS sited on a design surface whose
+		/// container also holds the table, a list view and a command, as in a form designer; then
+		/// prints what the dialog left in the component. Run with --dialog.
+		/// </summary>
+		private static void EditXlsSettings(DataTable Table, string Folder)
+		{
+			using (System.ComponentModel.Design.DesignSurface surface = new System.ComponentModel.Design.DesignSurface(typeof(System.Windows.Forms.Form)))
+			{
+				System.ComponentModel.IContainer container = ((System.ComponentModel.Design.IDesignerHost)surface.GetService(typeof(System.ComponentModel.Design.IDesignerHost))).Container;
+				QExportXLS export = new QExportXLS();
+				System.Windows.Forms.ListView listView = new System.Windows.Forms.ListView();
+				listView.Columns.Add("Name");
+				listView.Columns.Add("Qty");
+				container.Add(Table, "dataTable1");
+				container.Add(listView, "listView1");
+				container.Add(new System.Data.SqlClient.SqlCommand("select Name, Qty from Products"), "sqlCommand1");
+				container.Add(export, "qExportXLS1");
+				export.ExportSource = QExportSource.esDataTable;
+				export.DataTable = Table;
+				export.FileName = Path.Combine(Folder, "products.xls");
+				bool ok = ZalleVia.QExport.Forms.QExportXLSEditor.RunQExportXLSEditor(export);
+				Console.WriteLine("dialog " + (ok ? "OK" : "Cancel") + ": FileName=" + export.FileName + ", ShowFile=" + export.ShowFile +
+					", PrintFile=" + export.PrintFile + ", Sheets=" + export.Sheets.Count + ", Source=" + export.ExportSource);
+				foreach (XlsSheet sheet in export.Sheets)
+					Console.WriteLine("  sheet " + sheet.Title + " (" + sheet.ExportSource + ")");
+			}
+		}
+
 		private static int Main(string[] args)
 		{
 			string folder = args.Length > 0 ? args[0] : "out";
 			Directory.CreateDirectory(folder);
 			DataTable table = BuildTable();
 			ExportText(table, folder);
+			if (Array.IndexOf(args, "--dialog") >= 0) EditXlsSettings(table, folder);
 			return 0;
 		}
 	}
