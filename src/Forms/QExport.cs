@@ -620,3 +620,4 @@ namespace ZalleVia.QExport.Forms
 
 
     }
+}
