@@ -21,7 +21,7 @@ namespace ZalleVia.QExport.XLS
 		private bool _printFile;
 		private XlsSheets _sheets;
 		private XlsPictures _pictures;
-		private string _title = string.Empty;
+		private string _title = "Sheet1";
 		private bool _autoCalcStrType;
 		private int _headerRows;
 		private int _footerRows;
@@ -98,9 +98,9 @@ namespace ZalleVia.QExport.XLS
 
 		#region Sheet settings
 		/// <summary>
-		/// The title of the single sheet.
+		/// The title of the single sheet; the dialog refuses an empty one.
 		/// </summary>
-		[DefaultValue("")]
+		[DefaultValue("Sheet1")]
 		public string Title
 		{
 			get { return _title; }
