@@ -52,11 +52,11 @@ namespace ZalleVia.QExport.Common
 		}
 
 		/// <summary>
-		/// Returns the width of the text in pixels when drawn with the font.
+		/// Returns the width of the text in pixels when drawn with the font, without padding.
 		/// </summary>
 		public static int GetDisplayTextWidth(string Text, Font Font)
 		{
-			return TextRenderer.MeasureText(Text, Font).Width;
+			return TextRenderer.MeasureText(Text, Font, Size.Empty, TextFormatFlags.NoPadding).Width;
 		}
 
 		/// <summary>

@@ -107,7 +107,16 @@ namespace ZalleVia.QExport.Tests
 			{
 				Style.Font = new Font(Style.Font, FontStyle.Italic);
 			};
+			export.ColumnsWidth.Add("Name=15");
 			string text = Run(export);
+
+			// A width of 15 gives a cell about fifteen "X" of the caption font wide: pixels * 15 twips.
+			float fifteenX;
+			using (Bitmap bitmap = new Bitmap(1, 1))
+			using (Graphics graphics = Graphics.FromImage(bitmap))
+				fifteenX = graphics.MeasureString("XXXXXXXXXXXXXXX", export.Options.CaptionStyle.Font, PointF.Empty, StringFormat.GenericTypographic).Width * 15;
+			int nameCell = int.Parse(Regex.Match(text, "\\\\cellx(\\d+)").Groups[1].Value) - 36 - 10;
+			Assert.InRange(nameCell, fifteenX * 0.75, fifteenX * 1.25);
 
 			Assert.StartsWith("{\\rtf1\\ansi\\ansicpg", text);
 			Assert.EndsWith("}", text);
