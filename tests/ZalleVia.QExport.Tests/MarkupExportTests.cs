@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Drawing;
-using System.IO;
 using System.Text.RegularExpressions;
 using System.Xml;
 using Xunit;
@@ -17,17 +16,12 @@ namespace ZalleVia.QExport.Tests
 	{
 		private static string Run(QExportText Export)
 		{
-			string file = TestData.TempFile(".out");
 			DataTable table = TestData.Products();
 			table.Rows.Add("<Spring>", 7, 3.1m, new DateTime(2024, 4, 30, 9, 5, 0), false);
 			Export.ExportSource = QExportSource.esDataTable;
 			Export.DataTable = table;
-			Export.FileName = file;
 			Export.Formats.CultureName = "en-US";
-			Export.Execute();
-			string text = File.ReadAllText(file);
-			File.Delete(file);
-			return text;
+			return TestData.ExecuteToText(Export);
 		}
 
 		[Fact]

@@ -13,18 +13,13 @@ namespace ZalleVia.QExport.Tests
 	{
 		private static string[] Export(QExportTextType Type, Action<QExportTXT> Setup)
 		{
-			string file = TestData.TempFile(".out");
 			QExportTXT export = new QExportTXT();
 			export.ExportSource = QExportSource.esDataTable;
 			export.DataTable = TestData.Products();
 			export.ExportType = Type;
-			export.FileName = file;
 			export.Formats.CultureName = "en-US";
 			Setup(export);
-			export.Execute();
-			string text = File.ReadAllText(file);
-			File.Delete(file);
-			return text.Split(new[] { "\r\n" }, StringSplitOptions.None);
+			return TestData.ExecuteToText(export).Split(new[] { "\r\n" }, StringSplitOptions.None);
 		}
 
 		[Fact]
@@ -170,29 +165,23 @@ namespace ZalleVia.QExport.Tests
 		[Fact]
 		public void AbortFromFetchedRecord_WritesTheFormatTrailerAndClosesTheFile()
 		{
-			string file = TestData.TempFile(".slk");
 			QExportTXT export = new QExportTXT();
 			export.ExportSource = QExportSource.esDataTable;
 			export.DataTable = TestData.Products();
 			export.ExportType = QExportTextType.etSYLK;
-			export.FileName = file;
 			int fetched = 0;
 			export.FetchedRecord += (sender, recNo) => { fetched = recNo; if (recNo == 2) export.Abort(); };
-			export.Execute();
 			// Record 2 was fetched, then the export stopped: only record 1 is written, then "E".
-			string text = File.ReadAllText(file);
+			string text = TestData.ExecuteToText(export);
 			Assert.Equal(2, fetched);
 			Assert.Contains("C;X1;Y2;K\"Bolt \"M6\"\"\r\n", text);
 			Assert.DoesNotContain(";Y3;", text);
 			Assert.EndsWith("C;X5;Y2;K\"true\"\r\nE\r\n", text);
-			File.Delete(file);
 
 			// DIF counts the records in BeginExportMethod; an abort there ends the file at once.
 			export.ExportType = QExportTextType.etDIF;
-			export.Execute();
-			text = File.ReadAllText(file);
+			text = TestData.ExecuteToText(export);
 			Assert.EndsWith("TUPLES\r\n-1,0\r\nEOD\r\n", text);
-			File.Delete(file);
 		}
 	}
 }

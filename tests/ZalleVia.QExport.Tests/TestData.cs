@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.IO;
+using ZalleVia.QExport.Base;
 
 namespace ZalleVia.QExport.Tests
 {
@@ -26,6 +27,19 @@ namespace ZalleVia.QExport.Tests
 		public static string TempFile(string Extension)
 		{
 			return Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + Extension);
+		}
+
+		/// <summary>
+		/// Runs the export into a temporary file and returns the file's text.
+		/// </summary>
+		public static string ExecuteToText(QExportText Export)
+		{
+			string file = TempFile(".out");
+			Export.FileName = file;
+			Export.Execute();
+			string text = File.ReadAllText(file);
+			File.Delete(file);
+			return text;
 		}
 	}
 }

@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using Xunit;
 using ZalleVia.QExport.Base;
 using ZalleVia.QExport.TXT;
@@ -10,21 +9,16 @@ namespace ZalleVia.QExport.Tests
 	{
 		private static string Export(QExportTextType Type, Action<QExportTXT> Setup = null)
 		{
-			string file = TestData.TempFile(".out");
 			QExportTXT export = new QExportTXT();
 			export.ExportSource = QExportSource.esDataTable;
 			export.DataTable = TestData.Products();
 			export.ExportType = Type;
-			export.FileName = file;
 			export.Title = "Products";
 			export.Header.Add("Stock list");
 			export.Footer.Add("End of list");
 			export.Formats.CultureName = "en-US";
 			if (Setup != null) Setup(export);
-			export.Execute();
-			string text = File.ReadAllText(file);
-			File.Delete(file);
-			return text;
+			return TestData.ExecuteToText(export);
 		}
 
 		[Fact]
