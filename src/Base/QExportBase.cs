@@ -46,10 +46,8 @@ namespace ZalleVia.QExport.Base
 				{
 					if (AllowCaptions) WriteCaptionRow();
 					BeforeExport();
-					First();
-					Skip(SkipRecCount);
-					RecordCounter = 0;
-					while (!EndOfFile() && ((ExportRecCount == 0) || (RecordCounter < ExportRecCount)))
+					FirstExported();
+					while (MoreToExport())
 					{
 						Next();
 						RaiseFetchedRecord(this, RecordCounter);
@@ -95,6 +93,24 @@ namespace ZalleVia.QExport.Base
 		}
 
 		/// <summary>
+		/// Goes past the SkipRecCount records and starts RecordCounter at 0.
+		/// </summary>
+		private void FirstExported()
+		{
+			First();
+			Skip(SkipRecCount);
+			RecordCounter = 0;
+		}
+
+		/// <summary>
+		/// Whether a record is left and ExportRecCount, when set, is not reached.
+		/// </summary>
+		private bool MoreToExport()
+		{
+			return !EndOfFile() && ((ExportRecCount == 0) || (RecordCounter < ExportRecCount));
+		}
+
+		/// <summary>
 		/// Sets each column's width to its longest formatted value or caption, over the records
 		/// the export writes.
 		/// </summary>
@@ -105,10 +121,8 @@ namespace ZalleVia.QExport.Base
 			OpenReader();
 			try
 			{
-				First();
-				Skip(SkipRecCount);
-				RecordCounter = 0;
-				while (!EndOfFile() && ((ExportRecCount == 0) || (RecordCounter < ExportRecCount)))
+				FirstExported();
+				while (MoreToExport())
 				{
 					Next();
 					foreach (QExportCol col in ExportRow)
