@@ -77,10 +77,10 @@ namespace ZalleVia.QExport.Access
 						parameters[i].Type = OleDbType.Integer;
 						break;
 					case QExportColType.ectBigint:
-						// Access has no bigint column in this mapping, so bigint values go into an
-						// integer column.
-						typename = "integer";
-						parameters[i].Type = OleDbType.BigInt;
+						// Access has no 64-bit integer column, so bigint values go into a decimal
+						// column of 19 digits.
+						typename = "decimal(19,0)";
+						parameters[i].Type = OleDbType.Decimal;
 						break;
 					case QExportColType.ectString:
 						if(Columns[i].IsBlob || Columns[i].IsMemo)
@@ -110,9 +110,9 @@ namespace ZalleVia.QExport.Access
 					case QExportColType.ectDateTime:
 					case QExportColType.ectTime:
 						typename = "datetime";
-						// Date-time and time columns both use one datetime column and the DBDate
-						// parameter type.
-						parameters[i].Type = OleDbType.DBDate;
+						// Date-time and time columns both use one datetime column and the Date
+						// parameter type, which keeps the time of day.
+						parameters[i].Type = OleDbType.Date;
 						break;
 					case QExportColType.ectBoolean:
 						typename = "logical";

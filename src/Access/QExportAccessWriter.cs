@@ -91,9 +91,6 @@ namespace ZalleVia.QExport.Access
 						}
 					}
 				}
-				catch
-				{
-				}
 				finally
 				{
 					cn.Close();

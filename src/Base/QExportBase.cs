@@ -79,7 +79,8 @@ namespace ZalleVia.QExport.Base
 			if (ExportSource == QExportSource.esCommand)
 			{
 				Monitor.Enter(this);
-				QExportCommon.DataReader = Command.ExecuteReader();
+				try { QExportCommon.DataReader = Command.ExecuteReader(); }
+				catch { Monitor.Exit(this); throw; }
 			}
 		}
 

@@ -349,6 +349,11 @@ namespace ZalleVia.QExport.Base
 			int ix = this.IndexOf(QExportColumn);
 			// A column not in the collection gives -1 and is ignored.
 			if(ix>=0 && ix<=this.Count-1)this.RemoveAt(ix);
+			// The columns after it move up, so each is renumbered as after an insert.
+			foreach(QExportColumn c in this)
+			{
+				c.Number = this.IndexOf(c);
+			}
 		}
 		/// <summary>
 		/// Inserts the object into the <see cref="QExportColumns"/> collection at the specified index.
@@ -358,8 +363,7 @@ namespace ZalleVia.QExport.Base
 		public void Insert(int Index, QExportColumn Column)
 		{
 			this.List.Insert(Index, Column);
-			// Every column is renumbered after an insert, so Number matches the position again;
-			// Remove does not renumber.
+			// Every column is renumbered after an insert, so Number matches the position again.
 			foreach(QExportColumn c in this)
 			{
 				c.Number = this.IndexOf(c);

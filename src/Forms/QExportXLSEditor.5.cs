@@ -378,7 +378,8 @@ namespace ZalleVia.QExport.Forms
 
             if (tcFormatsEx.SelectedTab == tpNoteFormat)
             {
-                tpXLSNoteBase.Enabled = isEnabled;
+                // A note format keeps its base page disabled, as set when it was selected.
+                tpXLSNoteBase.Enabled = isEnabled && (xlsItem.ItemType != XlsItemType.itNoteFormat);
                 lbXLSNoteCol.Enabled = isEnabled;
                 edXLSNoteCol.Enabled = isEnabled;
                 lbXLSNoteRow.Enabled = isEnabled;

@@ -512,6 +512,7 @@ namespace ZalleVia.QExport.Forms
             // The row index is cast directly to XlsBorderStyle, so the combo's items must follow
             // the enum's order.
             QExportCommon.DrawBorderStyle((XlsBorderStyle) e.Index, e.Graphics, brText, pen, e.Font, e.Bounds);
+            pen.Dispose();
         }
 
         private void cbBorderBottom_DrawItem(object sender, System.Windows.Forms.DrawItemEventArgs e)
@@ -531,6 +532,7 @@ namespace ZalleVia.QExport.Forms
             else
                 pen = new Pen(Color.White);
             QExportCommon.DrawBorderStyle((XlsBorderStyle) e.Index, e.Graphics, brText, pen, e.Font, e.Bounds);
+            pen.Dispose();
         }
 
         private void cbBorderLeft_DrawItem(object sender, System.Windows.Forms.DrawItemEventArgs e)
@@ -550,6 +552,7 @@ namespace ZalleVia.QExport.Forms
             else
                 pen = new Pen(Color.White);
             QExportCommon.DrawBorderStyle((XlsBorderStyle) e.Index, e.Graphics, brText, pen, e.Font, e.Bounds);
+            pen.Dispose();
         }
 
         private void cbBorderRight_DrawItem(object sender, System.Windows.Forms.DrawItemEventArgs e)
@@ -569,6 +572,7 @@ namespace ZalleVia.QExport.Forms
             else
                 pen = new Pen(Color.White);
             QExportCommon.DrawBorderStyle((XlsBorderStyle) e.Index, e.Graphics, brText, pen, e.Font, e.Bounds);
+            pen.Dispose();
         }
 
         private void cbBorderTop_SelectedIndexChanged(object sender, EventArgs e)
@@ -644,9 +648,8 @@ namespace ZalleVia.QExport.Forms
             if (e.Index == 0)
             {
                 // Row 0 is the "None" entry and is always drawn on white whatever the background.
-                brBack = Brushes.White;
-                e.Graphics.FillRectangle(brBack, e.Bounds);
-                e.Graphics.DrawString("None", e.Font, Brushes.Black, e.Bounds.Height + 5, (e.Bounds.Height - e.Font.Height) % 2 + e.Bounds.Top);
+                e.Graphics.FillRectangle(Brushes.White, e.Bounds);
+                e.Graphics.DrawString("None", e.Font, Brushes.Black, e.Bounds.Height + 5, (e.Bounds.Height - e.Font.Height) / 2 + e.Bounds.Top);
             }
             else
             {
@@ -657,6 +660,8 @@ namespace ZalleVia.QExport.Forms
                     for (int j = e.Bounds.Left; j <= e.Bounds.Right; j += 4)
                         QExportCommon.DrawPattern(e.Graphics, pnFore, e.Index, j, i);
             }
+            brBack.Dispose();
+            pnFore.Dispose();
         }
 
         private void cbPattern_SelectedIndexChanged(object sender, EventArgs e)

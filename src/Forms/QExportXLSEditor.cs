@@ -71,6 +71,7 @@ namespace ZalleVia.QExport.Forms
 			{
 				cbXLSFont.Items.Add(fontFamily.Name);
 			}
+			installedFonts.Dispose();
 			// If no families are found the combo stays empty with SelectedIndex at -1, because
 			// setting index 0 on an empty ComboBox throws ArgumentOutOfRangeException.
 			if(cbXLSFont.Items.Count > 0)

@@ -43,20 +43,20 @@ namespace ZalleVia.QExport.HTML
 		/// </summary>
 		public object Clone()
 		{
-			// Only these fields are copied: TextFontColor and DefaultOptions keep their defaults
-			// in the clone.
 			HtmlOptions opt = new HtmlOptions();
 			opt.BackgroundColor = this.BackgroundColor;
 			opt.BackgroundFileName = this.BackgroundFileName;
 			opt.LinkColor = this.LinkColor;
 			opt.VLinkColor = this.VLinkColor;
 			opt.ALinkColor = this.ALinkColor;
-			// The clone shares the same Font object, so setting a new TextFont on either copy
-			// disposes the font the other one still holds.
-			opt.TextFont = this.TextFont;
-			// The clone shares the same attribute collection, so adding to one copy's list changes
-			// the other.
-			opt.AdvancedAttributes = this.AdvancedAttributes;
+			// The clone gets its own Font and attribute list, since setting a new TextFont disposes
+			// the old one and the list is edited in place.
+			opt.TextFont = (Font)this.TextFont.Clone();
+			opt.TextFontColor = this.TextFontColor;
+			opt.DefaultOptions = this.DefaultOptions;
+			string[] attributes = new string[this.AdvancedAttributes.Count];
+			this.AdvancedAttributes.CopyTo(attributes, 0);
+			opt.AdvancedAttributes.SetStrings(attributes);
 			return opt;
 		}
 		/// <summary>
@@ -65,31 +65,29 @@ namespace ZalleVia.QExport.HTML
 		public void SaveToIniFile(CIniFile IniFile, string Section)
 		{
 			// background color
-			IniFile.WriteValue("HTML", "BackgroundColor", this._backgroundColor.ToArgb().ToString("X"));
-			// Every value goes to the fixed "HTML" section; the Section argument is not used by
-			// the save or the load.
-			IniFile.WriteValue("HTML", "BackgroundFile", this._backgroundFileName);
+			IniFile.WriteValue(Section, "BackgroundColor", this._backgroundColor.ToArgb().ToString("X"));
+			IniFile.WriteValue(Section, "BackgroundFile", this._backgroundFileName);
 
 			// Colors are stored as the hex form of the ARGB value; for example opaque black is
 			// saved as "FF000000".
-			IniFile.WriteValue("HTML", "VLinkColor", this._vLinkColor.ToArgb().ToString("X"));
-			IniFile.WriteValue("HTML", "LinkColor", this._linkColor.ToArgb().ToString("X"));
-			IniFile.WriteValue("HTML", "ALinkColor", this._aLinkColor.ToArgb().ToString("X"));
+			IniFile.WriteValue(Section, "VLinkColor", this._vLinkColor.ToArgb().ToString("X"));
+			IniFile.WriteValue(Section, "LinkColor", this._linkColor.ToArgb().ToString("X"));
+			IniFile.WriteValue(Section, "ALinkColor", this._aLinkColor.ToArgb().ToString("X"));
 
 			// Only the font name is saved, since the load always rebuilds the font at 8 points.
-			IniFile.WriteValue("HTML", "FontName", this._textFont.Name);
-			IniFile.WriteValue("HTML", "FontColor", this._textFontColor.ToArgb().ToString("X"));
+			IniFile.WriteValue(Section, "FontName", this._textFont.Name);
+			IniFile.WriteValue(Section, "FontColor", this._textFontColor.ToArgb().ToString("X"));
 
 			System.Text.StringBuilder sb = new System.Text.StringBuilder(this._advancedAttributes.Count);
 			foreach(string s in this._advancedAttributes)
 			{
-				// Attributes are joined with ';', so an attribute that itself contains ';' comes
-				// back as two entries after loading.
+				// Attributes are joined with ';'. A ';' inside a double-quoted value, as in
+				// style="margin:0; padding:0", stays in its attribute when loading.
 				sb.AppendFormat("{0}{1}", s, ';');
 			}
 			// This drops the trailing ';', giving "a;b" rather than "a;b;".
 			if(sb.Length>0) sb.Remove(sb.Length-1, 1);
-			IniFile.WriteValue("HTML", "BodyAdvanced", sb.ToString());
+			IniFile.WriteValue(Section, "BodyAdvanced", sb.ToString());
 		}
 		/// <summary>
 		/// Loads object options from the ini-file.
@@ -97,29 +95,29 @@ namespace ZalleVia.QExport.HTML
 		public void LoadFromIniFile(CIniFile IniFile, string Section)
 		{
 // background color
-			this._backgroundColor = System.Drawing.Color.FromArgb(Convert.ToInt32(IniFile.ReadValue("HTML", "BackgroundColor", QExportHtmlTemplates.RhtClassic.RBackgroundColor.ToArgb().ToString("X")), 16));
-			this._backgroundFileName = IniFile.ReadValue("HTML", "BackgroundFile", string.Empty);
+			this._backgroundColor = System.Drawing.Color.FromArgb(Convert.ToInt32(IniFile.ReadValue(Section, "BackgroundColor", QExportHtmlTemplates.RhtClassic.RBackgroundColor.ToArgb().ToString("X")), 16));
+			this._backgroundFileName = IniFile.ReadValue(Section, "BackgroundFile", string.Empty);
 
 			// An unreadable hex value makes Convert.ToInt32 throw, so the load stops partway with
 			// the earlier fields already changed.
-			this._vLinkColor = System.Drawing.Color.FromArgb(Convert.ToInt32(IniFile.ReadValue("HTML", "VLinkColor", QExportHtmlTemplates.RhtClassic.RVLinkColor.ToArgb().ToString("X")), 16));
-			this._linkColor = System.Drawing.Color.FromArgb(Convert.ToInt32(IniFile.ReadValue("HTML", "LinkColor", QExportHtmlTemplates.RhtClassic.RLinkColor.ToArgb().ToString("X")), 16));
-			this._aLinkColor = System.Drawing.Color.FromArgb(Convert.ToInt32(IniFile.ReadValue("HTML", "ALinkColor", QExportHtmlTemplates.RhtClassic.RALinkColor.ToArgb().ToString("X")), 16));
+			this._vLinkColor = System.Drawing.Color.FromArgb(Convert.ToInt32(IniFile.ReadValue(Section, "VLinkColor", QExportHtmlTemplates.RhtClassic.RVLinkColor.ToArgb().ToString("X")), 16));
+			this._linkColor = System.Drawing.Color.FromArgb(Convert.ToInt32(IniFile.ReadValue(Section, "LinkColor", QExportHtmlTemplates.RhtClassic.RLinkColor.ToArgb().ToString("X")), 16));
+			this._aLinkColor = System.Drawing.Color.FromArgb(Convert.ToInt32(IniFile.ReadValue(Section, "ALinkColor", QExportHtmlTemplates.RhtClassic.RALinkColor.ToArgb().ToString("X")), 16));
 
 
-			string FontName = IniFile.ReadValue("HTML", "FontName", "Arial");
+			string FontName = IniFile.ReadValue(Section, "FontName", "Arial");
 			// The old font is disposed before it is replaced, so any caller still holding it
 			// through TextFont has a disposed font.
 			if(this._textFont != null) this._textFont.Dispose();
 			this._textFont = new Font(FontName, 8F);
-			this._textFontColor = System.Drawing.Color.FromArgb(Convert.ToInt32(IniFile.ReadValue("HTML", "FontColor", QExportHtmlTemplates.RhtClassic.RDefaultTextColor.ToArgb().ToString("X")), 16));
+			this._textFontColor = System.Drawing.Color.FromArgb(Convert.ToInt32(IniFile.ReadValue(Section, "FontColor", QExportHtmlTemplates.RhtClassic.RDefaultTextColor.ToArgb().ToString("X")), 16));
 
-			string adv = IniFile.ReadValue("HTML", "BodyAdvanced", string.Empty);
+			string adv = IniFile.ReadValue(Section, "BodyAdvanced", string.Empty);
 			if(adv.Length>0)
 			{
 				// SetStrings replaces the current list with the split parts, so the order saved is
 				// the order loaded.
-				this._advancedAttributes.SetStrings(adv.Split(';'));
+				this._advancedAttributes.SetStrings(System.Text.RegularExpressions.Regex.Split(adv, ";(?=(?:[^\"]*\"[^\"]*\")*[^\"]*$)"));
 			}
 			else
 			{

@@ -418,8 +418,8 @@ namespace ZalleVia.QExport.RTF
 	 
 			string F = FontStr + ColorStr + AttrStr;
 			if (F.Length > 0) F += " ";
-			ColData = @"\pard\intbl\li30\ri30" + BackgrStr + HighlightsStr + AlignStr + 
-				"{" + F + ColData + @"}\cell";
+			ColData = @"\pard\intbl\li30\ri30" + BackgrStr + AlignStr + 
+				"{" + HighlightsStr + F + ColData + @"}\cell";
 			return ColData;
 		}
 
@@ -506,7 +506,8 @@ namespace ZalleVia.QExport.RTF
 		}
 
 		/// <summary>
-		/// Only backslashes are doubled, so that text cannot start an RTF control word.
+		/// Backslashes are doubled and braces escaped, so that text cannot start an RTF control word
+		/// or group.
 		/// </summary>
 		internal override string NormalString(string S)
 		{
@@ -517,6 +518,7 @@ namespace ZalleVia.QExport.RTF
 				{
 					Buf.Append("\\\\");
 				}
+				else if (C == '{' || C == '}') Buf.Append('\\').Append(C);
 				else Buf.Append(C);
 			}
 			return Buf.ToString();

@@ -27,14 +27,14 @@ namespace ZalleVia.QExport.RTF
         }
 
         /// <summary>
-        /// Matches on the full ARGB value, alpha included, so colors differing only in transparency
-        /// count as distinct. Returns the first match, or -1 if none.
+        /// Matches on red, green and blue; alpha is ignored, since the items keep none. Returns the
+        /// first match, or -1 if none.
         /// </summary>
         public int GetColorIndex(Color Color)
         {
             for(int i = 0; i < _rtfColorTable.Count; i ++)
             {
-                if(this[i].Color.ToArgb() == Color.ToArgb())
+                if(this[i].Color.ToArgb() == Color.FromArgb(255, Color).ToArgb())
                 {
                     return i;
                 }

@@ -555,11 +555,12 @@ namespace ZalleVia.QExport.TXT
 
                     // A reader source is opened while holding a lock on this component. The
                     // finally block closes the reader and releases the lock, including on the
-                    // abort return.
+                    // abort return; a reader that fails to open releases it at once.
                     if (ExportSource == QExportSource.esCommand)
                     {
                         Monitor.Enter(this);
-                        QExportCommon.DataReader = Command.ExecuteReader();
+                        try { QExportCommon.DataReader = Command.ExecuteReader(); }
+                        catch { Monitor.Exit(this); throw; }
                     }
                     try
                     {

@@ -90,6 +90,7 @@ namespace ZalleVia.QExport.XLS
 		{
 			base.SaveToIniFile(IniFile, Section);
 			IniFile.WriteValue(Section, "Aggregate", ((int)_aggregate).ToString());
+			IniFile.WriteValue(Section, "Width", _width.ToString());
 		}
 
 		public void LoadFromIniFile(CIniFile IniFile, string Section)
@@ -97,6 +98,7 @@ namespace ZalleVia.QExport.XLS
 			base.LoadFromIniFile (IniFile, Section);
 			// A missing key reads as 0; a non-numeric value throws FormatException.
 			_aggregate = (XlsAggregate) System.Convert.ToInt32(IniFile.ReadValue(Section, "Aggregate", 0.ToString()));
+			_width = System.Convert.ToInt32(IniFile.ReadValue(Section, "Width", 0.ToString()));
 		}
 
 		/// <summary>

@@ -69,7 +69,7 @@ namespace ZalleVia.QExport.Tests
 		private static int BraceDepth(string Rtf)
 		{
 			int depth = 0;
-			foreach (char c in Rtf.Replace("\\\\", ""))
+			foreach (char c in Rtf.Replace("\\\\", "").Replace("\\{", "").Replace("\\}", ""))
 			{
 				if (c == '{') depth++;
 				if (c == '}') depth--;
@@ -91,7 +91,10 @@ namespace ZalleVia.QExport.Tests
 			export.Options.StripStyles.Add(shaded);
 			export.GetDataStyle += delegate(object Sender, RtfGetDataStyleEventArgs e)
 			{
-				if (e.Col == 0) e.Style.Font = new Font(e.Style.Font, FontStyle.Bold);
+				if (e.Col != 0) return;
+				e.Style.Font = new Font(e.Style.Font, FontStyle.Bold);
+				e.Style.AllowHighlight = true;
+				e.Style.HighlightColor = Color.Red;
 			};
 			export.GetCaptionStyle += delegate(object Sender, RtfGetCaptionStyleEventArgs e)
 			{
@@ -102,6 +105,7 @@ namespace ZalleVia.QExport.Tests
 				Style.Font = new Font(Style.Font, FontStyle.Italic);
 			};
 			export.ColumnsWidth.Add("Name=15");
+			export.Formats.NullString = "{n/a}";
 			string text = Run(export);
 
 			// A width of 15 gives a cell about fifteen "X" of the caption font wide: pixels * 15 twips.
@@ -123,10 +127,12 @@ namespace ZalleVia.QExport.Tests
 			Assert.Contains("{\\f0\\fs20\\cf1\\i End of list}", text);
 
 			string[] rows = Regex.Split(text, "\\\\row\r\n");
-			// rows[0] ends with the caption row; records 1..4 use strip styles 1, 0, 1, 0.
-			Assert.Contains("\\cbpat3\\ql{\\f0\\fs20\\cf1\\b Bolt \"M6\"}\\cell", rows[1]);
+			// rows[0] ends with the caption row; records 1..4 use strip styles 1, 0, 1, 0. The
+			// highlight stays inside its cell's group, and braces in values are escaped.
+			Assert.Contains("\\cbpat3\\ql{\\highlight2\\f0\\fs20\\cf1\\b Bolt \"M6\"}\\cell", rows[1]);
 			Assert.Contains("\\cbpat3\\qr{\\f0\\fs20\\cf1 120}\\cell", rows[1]);
-			Assert.Contains("\\ql{\\f0\\fs20\\cf1\\b Nut & washer}\\cell", rows[2]);
+			Assert.Contains("\\ql{\\highlight2\\f0\\fs20\\cf1\\b Nut & washer}\\cell", rows[2]);
+			Assert.Contains("{\\f0\\fs20\\cf1 \\{n/a\\}}\\cell", rows[3]);
 			Assert.DoesNotContain("\\cbpat", rows[2]);
 			Assert.Contains("\\cbpat3", rows[3]);
 			Assert.DoesNotContain("\\cbpat", rows[4]);

@@ -62,7 +62,7 @@ namespace ZalleVia.QExport.Tests
 			saved.TextFont = new Font("Courier New", 8F);
 			saved.TextFontColor = Color.Maroon;
 			saved.AdvancedAttributes.Add("leftmargin=0");
-			saved.AdvancedAttributes.Add("topmargin=0");
+			saved.AdvancedAttributes.Add("style=\"margin:0; padding:0\"");
 			saved.SaveToIniFile(new CIniFile(file), "HTML");
 
 			HtmlOptions loaded = new HtmlOptions();
@@ -75,7 +75,18 @@ namespace ZalleVia.QExport.Tests
 			Assert.Equal(Color.Orange.ToArgb(), loaded.ALinkColor.ToArgb());
 			Assert.Equal(saved.TextFont.Name, loaded.TextFont.Name);
 			Assert.Equal(Color.Maroon.ToArgb(), loaded.TextFontColor.ToArgb());
-			Assert.Equal(new[] { "leftmargin=0", "topmargin=0" }, loaded.AdvancedAttributes.Cast<string>().ToArray());
+			Assert.Equal(new[] { "leftmargin=0", "style=\"margin:0; padding:0\"" }, loaded.AdvancedAttributes.Cast<string>().ToArray());
+
+			// A clone copies every option and owns its font and attribute list.
+			loaded.DefaultOptions = DefaultOptions.doFontName;
+			HtmlOptions clone = (HtmlOptions)loaded.Clone();
+			clone.TextFont = new Font("Courier New", 10F);
+			clone.AdvancedAttributes.Add("bgcolor=white");
+			Assert.True(loaded.TextFont.GetHeight() > 0);
+			Assert.Equal(2, loaded.AdvancedAttributes.Count);
+			Assert.Equal(Color.Maroon.ToArgb(), clone.TextFontColor.ToArgb());
+			Assert.Equal(DefaultOptions.doFontName, clone.DefaultOptions);
+			Assert.Equal(3, clone.AdvancedAttributes.Count);
 
 			// A file without the HTML section gives the classic template's colours.
 			loaded.LoadFromIniFile(new CIniFile(file), "HTML");

@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.IO;
+using System.Threading;
 using System.Windows.Forms;
 using Mono.Data.Sqlite;
 using Xunit;
@@ -69,6 +70,24 @@ namespace ZalleVia.QExport.Tests
 						Assert.Equal("Nut        null  1.50 ", lines[2]);
 						Assert.Equal(ConnectionState.Closed, cn.State);
 					}
+					// A command whose rows fail to read releases the component's lock, in DIF's
+					// counting pass as in the export itself.
+					using (SqliteCommand failing = new SqliteCommand("select abs(-9223372036854775808) as n", cn))
+						foreach (QExportTextType type in new[] { QExportTextType.etDIF, QExportTextType.etCSV })
+						{
+							QExportTXT export = new QExportTXT();
+							export.ExportSource = QExportSource.esCommand;
+							export.Command = failing;
+							export.ExportType = type;
+							export.FileName = TestData.TempFile(".out");
+							Assert.ThrowsAny<Exception>(() => export.Execute());
+							File.Delete(export.FileName);
+							bool free = false;
+							Thread other = new Thread(() => { free = Monitor.TryEnter(export); if (free) Monitor.Exit(export); });
+							other.Start();
+							other.Join();
+							Assert.True(free);
+						}
 				}
 			}
 			finally
@@ -102,8 +121,10 @@ namespace ZalleVia.QExport.Tests
 		[Fact]
 		public void CaptionsWidthsAlignmentAndTruncation_ShapeTheTxtColumns()
 		{
+			QExportTXT shaped = null;
 			string[] lines = Export(QExportTextType.etTXT, e =>
 			{
+				shaped = e;
 				e.AutoCalcColWidth = false;
 				e.Captions.Add("Name=Part");
 				e.Captions.Add("Qty=Count");
@@ -122,6 +143,9 @@ namespace ZalleVia.QExport.Tests
 			Assert.Equal("Bolt  120   $0.25 15  true ", lines[1]);
 			Assert.Equal("Nut    80   $1.50 01 false ", lines[2]);
 			Assert.Equal("Hing  null  $12.75 09  true ", lines[3]);
+			// Removing a column renumbers the ones after it, so the widths stay in column order.
+			shaped.Columns.Remove(shaped.Columns[1]);
+			Assert.Equal(new[] { 4, 3, 2, 5 }, shaped.Columns.GetWidths());
 
 			lines = Export(QExportTextType.etTXT, e => { e.AllowCaptions = false; e.AutoCalcColWidth = false; });
 			// Without captions the first line is a record, in the default widths.

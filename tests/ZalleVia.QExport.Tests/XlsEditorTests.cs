@@ -180,6 +180,10 @@ namespace ZalleVia.QExport.Tests
 				Select(f, "lvOptions", 2);
 				((ToolBarButton)F(f, "tbbFontItalic")).Pushed = true;
 				Call(f, "tbbFontItalicClick");
+				// The note format has no column, row or text, so the note page's base tab stays off.
+				foreach (ListViewItem item in ((ListView)F(f, "lvOptions")).Items)
+					if (item.Tag is XlsNoteFormat) Select(f, "lvOptions", item.Index);
+				Assert.False(((TabPage)F(f, "tpXLSNoteBase")).Enabled);
 				((TabControl)F(f, "tcFormats")).SelectedIndex = 0;
 				Select(f, "lvFieldFormats", 0);
 				Call(f, "tbbDownloadDataFormatClick");

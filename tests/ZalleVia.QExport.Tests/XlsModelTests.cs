@@ -169,6 +169,7 @@ namespace ZalleVia.QExport.Tests
 				XlsFieldFormat format = new XlsFieldFormat();
 				format.FieldName = "Price";
 				format.Aggregate = XlsAggregate.aggAvg;
+				format.Width = 14;
 				format.Font.Name = "Courier New";
 				format.Font.Size = 12;
 				format.Font.Color = XlsColor.clRed;
@@ -207,6 +208,7 @@ namespace ZalleVia.QExport.Tests
 				Assert.True(format2.IsEqual(format));
 				Assert.Equal("Price", format2.FieldName);
 				Assert.Equal(XlsAggregate.aggAvg, format2.Aggregate);
+				Assert.Equal(14, format2.Width);
 				Assert.Equal(new object[] { (byte)2, 300 }, new object[] { range2.Col1, range2.Row2 });
 				Assert.Equal(new object[] { XlsChartPlacement.cpRight, 9 }, new object[] { auto2.Placement, auto2.Width });
 				Assert.Equal(new object[] { (byte)5, 40 }, new object[] { custom2.X1, custom2.Y2 });
