@@ -1216,21 +1216,21 @@ namespace ZalleVia.QExport.Forms
 
                 foreach (XlsSheet Sheet in _qExportXLS.Sheets)
                 {
-                    IComponent sourceCompent = QExportCommon.QExportSourceAsComponent(Sheet.ExportSource, Sheet.Command, Sheet.DataTable, Sheet.ListView);
+                    IComponent sourceComponent = QExportCommon.QExportSourceAsComponent(Sheet.ExportSource, Sheet.Command, Sheet.DataTable, Sheet.ListView);
                     
                     // A sheet whose source cannot be resolved opens the source picker, once per
                     // such sheet, but only when candidate sources exist. If none is picked, the
                     // sheet gets no list item: it stays in Sheets but cannot be edited here.
-                    if ((sourceCompent == null) && (_exportSourceList.Count > 0))
+                    if ((sourceComponent == null) && (_exportSourceList.Count > 0))
                     {
-                        sourceCompent = QExportSourceList.RunQExportSourceList(_exportSourceList);
+                        sourceComponent = QExportSourceList.RunQExportSourceList(_exportSourceList);
                     }
-                    if (sourceCompent != null)
+                    if (sourceComponent != null)
                     {
                         ListViewItem _lvItem = new ListViewItem();
                         lvSheets.Items.Add(_lvItem);
-                        SetSheetExportSource(Sheet, sourceCompent);
-                        _lvItem.SubItems.Add(sourceCompent.GetType().Name);                        
+                        SetSheetExportSource(Sheet, sourceComponent);
+                        _lvItem.SubItems.Add(sourceComponent.GetType().Name);                        
                         _lvItem.ImageIndex = 0;
                         _lvItem.Text = Sheet.Title;
                         _lvItem.Tag = Sheet;
