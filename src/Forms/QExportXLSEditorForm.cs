@@ -946,8 +946,8 @@ namespace ZalleVia.QExport.Forms
                         if (_hyperlinkNode != null)
                         {
                             _tvNode = _hyperlinkNode.Nodes.Add(_XlsHyperlink.Title);
-                            _tvNode.ImageIndex = 7;
-                            _tvNode.SelectedImageIndex = 7;
+                            _tvNode.ImageIndex = _xlsHyperlink;
+                            _tvNode.SelectedImageIndex = _xlsHyperlink;
                             _tvNode.Tag = _XlsHyperlink;
                         }
                     }
@@ -961,8 +961,8 @@ namespace ZalleVia.QExport.Forms
                             // Notes are named by 1-based position, e.g. the first note is
                             // "Note_1". The names are not stored on the note.
                             _tvNode = _noteNode.Nodes.Add(String.Format("Note_{0}", NotesIndex + 1));
-                            _tvNode.ImageIndex = 8;
-                            _tvNode.SelectedImageIndex = 8;
+                            _tvNode.ImageIndex = _xlsNote;
+                            _tvNode.SelectedImageIndex = _xlsNote;
                             _tvNode.Tag = Sheet.Notes[NotesIndex];
                         }
                     }
@@ -975,8 +975,8 @@ namespace ZalleVia.QExport.Forms
                         {
                             _tvNode = _chartNode.Nodes.Add(_XlsChart.Title);
 
-                            _tvNode.ImageIndex = 9;
-                            _tvNode.SelectedImageIndex = 9;
+                            _tvNode.ImageIndex = _xlsChart;
+                            _tvNode.SelectedImageIndex = _xlsChart;
                             _tvNode.Tag = _XlsChart;
                             // Each chart gets a fixed "Series" child that holds its series nodes.
                             // Expand on the Charts root below opens only that root, so the chart
@@ -1164,14 +1164,14 @@ namespace ZalleVia.QExport.Forms
                 tvExtensions.Nodes.Clear();
                 
                 _hyperlinkNode = tvExtensions.Nodes.Add("Hyperlinks");
-                _hyperlinkNode.ImageIndex = 7;
-                _hyperlinkNode.SelectedImageIndex = 7;
+                _hyperlinkNode.ImageIndex = _xlsHyperlink;
+                _hyperlinkNode.SelectedImageIndex = _xlsHyperlink;
                 _noteNode = tvExtensions.Nodes.Add("Notes");
-                _noteNode.ImageIndex = 8;
-                _noteNode.SelectedImageIndex = 8;
+                _noteNode.ImageIndex = _xlsNote;
+                _noteNode.SelectedImageIndex = _xlsNote;
                 _chartNode = tvExtensions.Nodes.Add("Charts");
-                _chartNode.ImageIndex = 9;
-                _chartNode.SelectedImageIndex = 9;
+                _chartNode.ImageIndex = _xlsChart;
+                _chartNode.SelectedImageIndex = _xlsChart;
                 _cellNode = tvExtensions.Nodes.Add("Cells");
                 _cellNode.ImageIndex = _xlsCell;
                 _cellNode.SelectedImageIndex = _xlsCell;
