@@ -104,9 +104,9 @@ namespace ZalleVia.QExport.Forms
 		{
 			switch (_currList)
 			{
-				case 0:		return lvFieldFormats;
-				case 1:		return lvOptions;
-				case 2:		return lvStyles;
+				case _lstColumns:		return lvFieldFormats;
+				case _lstOptions:		return lvOptions;
+				case _lstStyles:		return lvStyles;
 				default:	return null;
 			}
 		}
@@ -115,7 +115,7 @@ namespace ZalleVia.QExport.Forms
 		{
 			switch (_currList)
 			{
-				case 0:		// Format items
+				case _lstColumns:		// Format items
 					// With several items selected, the focused one stands in for the selection.
 					// The options list accepts only a single selection.
 					if (lvFieldFormats.SelectedItems.Count == 1 && lvFieldFormats.SelectedItems[0] != null && lvFieldFormats.SelectedItems[0].Tag != null && lvFieldFormats.SelectedItems[0].Tag is XlsCustomItem)
@@ -123,17 +123,17 @@ namespace ZalleVia.QExport.Forms
 					else if (lvFieldFormats.SelectedItems.Count > 1 && lvFieldFormats.FocusedItem != null && lvFieldFormats.FocusedItem.Tag != null && lvFieldFormats.FocusedItem.Tag is XlsCustomItem)
 						return (XlsCustomItem)lvFieldFormats.FocusedItem.Tag;
 					else return null;
-				case 1:		// Options
+				case _lstOptions:		// Options
 					if (lvOptions.SelectedItems.Count == 1 && lvOptions.SelectedItems[0] != null && lvOptions.SelectedItems[0].Tag != null && lvOptions.SelectedItems[0].Tag is XlsCustomItem)
 						return (XlsCustomItem)lvOptions.SelectedItems[0].Tag;
 					else return null;
-				case 2:		// Styles
+				case _lstStyles:		// Styles
 					if (lvStyles.SelectedItems.Count == 1 && lvStyles.SelectedItems[0] != null && lvStyles.SelectedItems[0].Tag != null && lvStyles.SelectedItems[0].Tag is XlsCustomItem)
 						return (XlsCustomItem)lvStyles.SelectedItems[0].Tag;
 					else if (lvStyles.SelectedItems.Count > 1 && lvStyles.FocusedItem != null && lvStyles.FocusedItem.Tag != null && lvStyles.FocusedItem.Tag is XlsCustomItem)
 						return (XlsCustomItem)lvStyles.FocusedItem.Tag;
 					else return null;
-				case 3:		// Extensions
+				case _lstExtensions:		// Extensions
 					if (tvExtensions.SelectedNode != null && tvExtensions.SelectedNode.Tag != null && tvExtensions.SelectedNode.Tag is XlsCustomItem)
 						return (XlsCustomItem)tvExtensions.SelectedNode.Tag;
 					else return null;

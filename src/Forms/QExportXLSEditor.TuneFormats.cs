@@ -38,10 +38,10 @@ namespace ZalleVia.QExport.Forms
                 // node's image.
                 switch (_currList)
                 {
-                    case 0:
+                    case _lstColumns:
                     {
                         SetFormatsActivePage(tpStdFormat);
-                        _currFormat = 0;
+                        _currFormat = _xlsStandardFormat;
 
                         // Detaching and re-adding the tab pages can raise events on the tab
                         // controls, so _loading is held for the whole rebuild.
@@ -72,7 +72,7 @@ namespace ZalleVia.QExport.Forms
                         tcXLSDataFormat.SelectedTab = tcXLSDataFormat.TabPages[_standardFormatPageIndex];
                     }
                     break;
-                    case 1:
+                    case _lstOptions:
                     {
                         // Only note formats and field formats change the page here. Any other item
                         // type leaves the page and _currFormat as they were.
@@ -81,7 +81,7 @@ namespace ZalleVia.QExport.Forms
                             case XlsItemType.itNoteFormat:
                             {
                                 SetFormatsActivePage(tpNoteFormat);
-                                _currFormat = 1;
+                                _currFormat = _xlsNoteFormat;
 
                                 // A note format has no column, row or text of its own, so its base
                                 // page is disabled. The note branch under list 3 turns it back on.
@@ -112,7 +112,7 @@ namespace ZalleVia.QExport.Forms
                             case XlsItemType.itFormat:
                             {
                                 SetFormatsActivePage(tpStdFormat);
-                                _currFormat = 0;
+                                _currFormat = _xlsStandardFormat;
 
                                 _loading = true;
                                 try
@@ -146,10 +146,10 @@ namespace ZalleVia.QExport.Forms
                         }
                     }
                     break;
-                    case 2:
+                    case _lstStyles:
                     {
                         SetFormatsActivePage(tpStdFormat);
-                        _currFormat = 0;
+                        _currFormat = _xlsStandardFormat;
 
                         _loading = true;
                         try
@@ -172,7 +172,7 @@ namespace ZalleVia.QExport.Forms
                         tcXLSDataFormat.SelectedTab = tcXLSDataFormat.TabPages[_standardFormatPageIndex];
                     }
                     break;
-                    case 3:
+                    case _lstExtensions:
                     {
                         // With no tree node selected, the page, _currFormat and the inner tabs
                         // stay as they were.
@@ -182,10 +182,10 @@ namespace ZalleVia.QExport.Forms
                             // handled, and any other index leaves the page unchanged.
                             switch (tvExtensions.SelectedNode.ImageIndex)
                             {
-                                case 7: // Hyperlink
+                                case _xlsHyperlink: // Hyperlink
                                 {
                                     SetFormatsActivePage(tpHyperlinkFormat);
-                                    _currFormat = 2;
+                                    _currFormat = _xlsHyperlinkFormat;
 
                                     _loading = true;
                                     try
@@ -208,10 +208,10 @@ namespace ZalleVia.QExport.Forms
                                     tcXLSHyperlinks.SelectedTab = tcXLSHyperlinks.TabPages[_hyperlinkPageIndex];
                                 }
                                 break;
-                                case 8: // Note
+                                case _xlsNote: // Note
                                 {
                                     SetFormatsActivePage(tpNoteFormat);
-                                    _currFormat = 1;
+                                    _currFormat = _xlsNoteFormat;
 
                                     // Only notes have column, row and text to edit, so the base
                                     // page disabled for note formats is turned back on here.
@@ -238,28 +238,28 @@ namespace ZalleVia.QExport.Forms
                                 break;
                                 // Charts and series use only their own tab pages and none of the
                                 // shared ones, so no rebuild is needed.
-                                case 9: // Chart
+                                case _xlsChart: // Chart
                                 {
                                     SetFormatsActivePage(tpChartFormat);
-                                    _currFormat = 3;
+                                    _currFormat = _xlsChartFormat;
 
                                     tcXLSCharts.SelectedTab = tcXLSCharts.TabPages[_chartPageIndex];
                                 }
                                 break;
-                                case 10: // Series
+                                case _xlsSeries: // Series
                                 {
                                     SetFormatsActivePage(tpSeriesFormat);
                                     // Chart and series share format number 3, so both take the
                                     // same path in the value loading below.
-                                    _currFormat = 3;
+                                    _currFormat = _xlsSeriesFormat;
 
                                     tcXLSSeries.SelectedTab = tcXLSSeries.TabPages[_seriesPageIndex];
                                 }
                                 break;
-                                case 11: // Cell
+                                case _xlsCell: // Cell
                                 {
                                     SetFormatsActivePage(tpCellFormat);
-                                    _currFormat = 4;
+                                    _currFormat = _xlsCellFormat;
 
                                     _loading = true;
                                     try
@@ -282,10 +282,10 @@ namespace ZalleVia.QExport.Forms
                                     tcXLSCells.SelectedTab = tcXLSCells.TabPages[_cellPageIndex];
                                 }
                                 break;
-                                case 12: // Merged Cells
+                                case _xlsMergedCell: // Merged Cells
                                 {
                                     SetFormatsActivePage(tpMergedCellFormat);
-                                    _currFormat = 5;
+                                    _currFormat = _xlsMergedCellFormat;
 
                                     tcXLSMergedCells.SelectedTab = tcXLSMergedCells.TabPages[_mergedCellPageIndex];
                                 }
@@ -515,7 +515,7 @@ namespace ZalleVia.QExport.Forms
                 return;
 
             // Covers every format number set above, 0 to 5.
-            if (_currFormat == 0 || _currFormat == 1 || _currFormat == 2 || _currFormat == 3 || _currFormat == 3 || _currFormat == 4 || _currFormat == 5)
+            if (_currFormat == _xlsStandardFormat || _currFormat == _xlsNoteFormat || _currFormat == _xlsHyperlinkFormat || _currFormat == _xlsChartFormat || _currFormat == _xlsSeriesFormat || _currFormat == _xlsCellFormat || _currFormat == _xlsMergedCellFormat)
             {
                 // Each getter may return null for items without that kind of setting. Each control
                 // group is filled only when its value exists.
