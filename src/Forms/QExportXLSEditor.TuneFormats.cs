@@ -685,7 +685,7 @@ namespace ZalleVia.QExport.Forms
                             // TrackBar.Value throws ArgumentOutOfRangeException outside Minimum to
                             // Maximum. The stored transparency must lie within the track bar's
                             // range.
-                            trXLSNoteTransparency.Value = (int)((XlsNoteFormat)xlsItem).Transparency;
+                            trXLSNoteTransparency.Value = ((XlsNoteFormat)xlsItem).Transparency;
                         }
                     }
                     break;
@@ -727,7 +727,7 @@ namespace ZalleVia.QExport.Forms
                             rbXLSNoteGradientFromCenter.Checked = (((XlsNote)xlsItem).Format.Gradient == XlsNoteGradient.ngrFromCenter);
 
                             // Same range rule as for the note format transparency above.
-                            trXLSNoteTransparency.Value = (int)((XlsNote)xlsItem).Format.Transparency;
+                            trXLSNoteTransparency.Value = ((XlsNote)xlsItem).Format.Transparency;
                         }
                     }
                     break;
