@@ -369,11 +369,11 @@ namespace ZalleVia.QExport.Forms
 				bigcycle = true;
 			}
 
-			string sheet = string.Format("New Sheet {0}", index);
+			string title = string.Format("New Sheet {0}", index);
 
 			// Cancelling the title prompt or the source picker aborts before anything is added to
 			// the export.
-			if (!QExportCommon.InputQuery(null, "Add new sheet", "Define the new sheet title", ref sheet))
+			if (!QExportCommon.InputQuery(null, "Add new sheet", "Define the new sheet title", ref title))
                 return;
 
 			IComponent component = QExportSourceList.RunQExportSourceList(_exportSourceList);
@@ -382,7 +382,7 @@ namespace ZalleVia.QExport.Forms
                 return;
 
             XlsSheet instance = new XlsSheet();
-            instance.Title = sheet;
+            instance.Title = title;
             SetSheetExportSource(instance, component);
 
             // The sheet joins the export model before its list item is created, and Tag links the
@@ -390,7 +390,7 @@ namespace ZalleVia.QExport.Forms
             // sheet.
             _qExportXLS.Sheets.Add(instance);
 
-            ListViewItem item = lvSheets.Items.Add(sheet, 0);
+            ListViewItem item = lvSheets.Items.Add(title, 0);
             item.Tag = instance;
 			item.SubItems.Add(component.GetType().Name);
             item.ImageIndex = 0;
@@ -468,27 +468,27 @@ namespace ZalleVia.QExport.Forms
 			if (lvSheets.SelectedItems.Count == 1 && lvSheets.SelectedItems[0] != null && lvSheets.SelectedItems[0].Tag != null && lvSheets.SelectedItems[0].Tag is XlsSheet)
 			{
 				bool exists		= true;
-				string fieldList = "Please select or type column name...";
+				string fieldName = "Please select or type column name...";
 
-				if (!QExportCommon.InputQuery((XlsSheet)lvSheets.SelectedItems[0].Tag, "Add field format", "Define name for the column", ref fieldList))
+				if (!QExportCommon.InputQuery((XlsSheet)lvSheets.SelectedItems[0].Tag, "Add field format", "Define name for the column", ref fieldName))
 					return;
 				exists = false;
 				foreach(ListViewItem i in lvFieldFormats.Items) 
 				{ 
 					// Column names must be unique, ignoring case.
-					exists |= string.Compare(i.Text, fieldList, true) == 0;
+					exists |= string.Compare(i.Text, fieldName, true) == 0;
 					if (exists)
 					{
-						MessageBox.Show(string.Format("Column with name {0} already exists.", fieldList), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+						MessageBox.Show(string.Format("Column with name {0} already exists.", fieldName), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
 						return;
 					}
 				}
 
 				XlsFieldFormat instance = new XlsFieldFormat();
 				((XlsSheet)lvSheets.SelectedItems[0].Tag).FieldFormats.Add(instance);
-				instance.FieldName = fieldList;
+				instance.FieldName = fieldName;
 				
-				ListViewItem item = lvFieldFormats.Items.Add(fieldList, 1);
+				ListViewItem item = lvFieldFormats.Items.Add(fieldName, 1);
 				item.Tag = instance;
 
                 // Clears other selections so that only the new column is selected, and
