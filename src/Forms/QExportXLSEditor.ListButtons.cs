@@ -104,9 +104,9 @@ namespace ZalleVia.QExport.Forms
 		{
 			switch (_currList)
 			{
-				case 0:		return lvFieldFormats;
-				case 1:		return lvOptions;
-				case 2:		return lvStyles;
+				case _lstColumns:		return lvFieldFormats;
+				case _lstOptions:		return lvOptions;
+				case _lstStyles:		return lvStyles;
 				default:	return null;
 			}
 		}
@@ -115,7 +115,7 @@ namespace ZalleVia.QExport.Forms
 		{
 			switch (_currList)
 			{
-				case 0:		// Format items
+				case _lstColumns:		// Format items
 					// With several items selected, the focused one stands in for the selection.
 					// The options list accepts only a single selection.
 					if (lvFieldFormats.SelectedItems.Count == 1 && lvFieldFormats.SelectedItems[0] != null && lvFieldFormats.SelectedItems[0].Tag != null && lvFieldFormats.SelectedItems[0].Tag is XlsCustomItem)
@@ -123,17 +123,17 @@ namespace ZalleVia.QExport.Forms
 					else if (lvFieldFormats.SelectedItems.Count > 1 && lvFieldFormats.FocusedItem != null && lvFieldFormats.FocusedItem.Tag != null && lvFieldFormats.FocusedItem.Tag is XlsCustomItem)
 						return (XlsCustomItem)lvFieldFormats.FocusedItem.Tag;
 					else return null;
-				case 1:		// Options
+				case _lstOptions:		// Options
 					if (lvOptions.SelectedItems.Count == 1 && lvOptions.SelectedItems[0] != null && lvOptions.SelectedItems[0].Tag != null && lvOptions.SelectedItems[0].Tag is XlsCustomItem)
 						return (XlsCustomItem)lvOptions.SelectedItems[0].Tag;
 					else return null;
-				case 2:		// Styles
+				case _lstStyles:		// Styles
 					if (lvStyles.SelectedItems.Count == 1 && lvStyles.SelectedItems[0] != null && lvStyles.SelectedItems[0].Tag != null && lvStyles.SelectedItems[0].Tag is XlsCustomItem)
 						return (XlsCustomItem)lvStyles.SelectedItems[0].Tag;
 					else if (lvStyles.SelectedItems.Count > 1 && lvStyles.FocusedItem != null && lvStyles.FocusedItem.Tag != null && lvStyles.FocusedItem.Tag is XlsCustomItem)
 						return (XlsCustomItem)lvStyles.FocusedItem.Tag;
 					else return null;
-				case 3:		// Extensions
+				case _lstExtensions:		// Extensions
 					if (tvExtensions.SelectedNode != null && tvExtensions.SelectedNode.Tag != null && tvExtensions.SelectedNode.Tag is XlsCustomItem)
 						return (XlsCustomItem)tvExtensions.SelectedNode.Tag;
 					else return null;
@@ -369,11 +369,11 @@ namespace ZalleVia.QExport.Forms
 				bigcycle = true;
 			}
 
-			string sheet = string.Format("New Sheet {0}", index);
+			string title = string.Format("New Sheet {0}", index);
 
 			// Cancelling the title prompt or the source picker aborts before anything is added to
 			// the export.
-			if (!QExportCommon.InputQuery(null, "Add new sheet", "Define the new sheet title", ref sheet))
+			if (!QExportCommon.InputQuery(null, "Add new sheet", "Define the new sheet title", ref title))
                 return;
 
 			IComponent component = QExportSourceList.RunQExportSourceList(_exportSourceList);
@@ -382,7 +382,7 @@ namespace ZalleVia.QExport.Forms
                 return;
 
             XlsSheet instance = new XlsSheet();
-            instance.Title = sheet;
+            instance.Title = title;
             SetSheetExportSource(instance, component);
 
             // The sheet joins the export model before its list item is created, and Tag links the
@@ -390,7 +390,7 @@ namespace ZalleVia.QExport.Forms
             // sheet.
             _qExportXLS.Sheets.Add(instance);
 
-            ListViewItem item = lvSheets.Items.Add(sheet, 0);
+            ListViewItem item = lvSheets.Items.Add(title, 0);
             item.Tag = instance;
 			item.SubItems.Add(component.GetType().Name);
             item.ImageIndex = 0;
@@ -468,27 +468,27 @@ namespace ZalleVia.QExport.Forms
 			if (lvSheets.SelectedItems.Count == 1 && lvSheets.SelectedItems[0] != null && lvSheets.SelectedItems[0].Tag != null && lvSheets.SelectedItems[0].Tag is XlsSheet)
 			{
 				bool exists		= true;
-				string fieldList = "Please select or type column name...";
+				string fieldName = "Please select or type column name...";
 
-				if (!QExportCommon.InputQuery((XlsSheet)lvSheets.SelectedItems[0].Tag, "Add field format", "Define name for the column", ref fieldList))
+				if (!QExportCommon.InputQuery((XlsSheet)lvSheets.SelectedItems[0].Tag, "Add field format", "Define name for the column", ref fieldName))
 					return;
 				exists = false;
 				foreach(ListViewItem i in lvFieldFormats.Items) 
 				{ 
 					// Column names must be unique, ignoring case.
-					exists |= string.Compare(i.Text, fieldList, true) == 0;
+					exists |= string.Compare(i.Text, fieldName, true) == 0;
 					if (exists)
 					{
-						MessageBox.Show(string.Format("Column with name {0} already exists.", fieldList), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+						MessageBox.Show(string.Format("Column with name {0} already exists.", fieldName), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
 						return;
 					}
 				}
 
 				XlsFieldFormat instance = new XlsFieldFormat();
 				((XlsSheet)lvSheets.SelectedItems[0].Tag).FieldFormats.Add(instance);
-				instance.FieldName = fieldList;
+				instance.FieldName = fieldName;
 				
-				ListViewItem item = lvFieldFormats.Items.Add(fieldList, 1);
+				ListViewItem item = lvFieldFormats.Items.Add(fieldName, 1);
 				item.Tag = instance;
 
                 // Clears other selections so that only the new column is selected, and
