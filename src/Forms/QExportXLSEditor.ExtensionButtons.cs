@@ -24,7 +24,7 @@ namespace ZalleVia.QExport.Forms
 			// The image index of the selected node picks what kind of item to add.
 			switch (tvExtensions.SelectedNode.ImageIndex)
 			{
-				case 7:
+				case _xlsHyperlink:
 					#region Hyperlinks
 					if (_hyperlinkNode != null)
 					{
@@ -32,8 +32,8 @@ namespace ZalleVia.QExport.Forms
 						{
 							str = string.Format("Hyperlink_{0}", GetFreeNodeIndex(_hyperlinkNode, "Hyperlink_{0}"));
 							Node = _hyperlinkNode.Nodes.Add(str);
-							Node.ImageIndex = 7;
-							Node.SelectedImageIndex = 7;
+							Node.ImageIndex = _xlsHyperlink;
+							Node.SelectedImageIndex = _xlsHyperlink;
 							// The tree node is added before this check. It gets a Tag and a model
 							// object only when exactly one sheet is selected; the same holds for
 							// notes, charts, cells and merged cells.
@@ -55,7 +55,7 @@ namespace ZalleVia.QExport.Forms
 					}
 					#endregion
 					break;
-				case 8:
+				case _xlsNote:
 					#region Notes
 					if (_noteNode != null)
 					{
@@ -63,8 +63,8 @@ namespace ZalleVia.QExport.Forms
 						{
 							str = string.Format("Note_{0}", GetFreeNodeIndex(_noteNode, "Note_{0}"));
 							Node = _noteNode.Nodes.Add(str);
-							Node.ImageIndex = 8;
-							Node.SelectedImageIndex = 8;
+							Node.ImageIndex = _xlsNote;
+							Node.SelectedImageIndex = _xlsNote;
 							if (lvSheets.SelectedItems.Count == 1 && lvSheets.SelectedItems[0] != null
 								&& lvSheets.SelectedItems[0].Tag != null && lvSheets.SelectedItems[0].Tag is XlsSheet)
 							{
@@ -81,7 +81,7 @@ namespace ZalleVia.QExport.Forms
 					}
 					#endregion
 					break;
-				case 9:
+				case _xlsChart:
 					#region Charts
 					if (_chartNode != null)
 					{
@@ -89,8 +89,8 @@ namespace ZalleVia.QExport.Forms
 						{
 							str = string.Format("Chart_{0}", GetFreeNodeIndex(_chartNode, "Chart_{0}"));
 							Node = _chartNode.Nodes.Add(str);
-							Node.ImageIndex = 9;
-							Node.SelectedImageIndex = 9;
+							Node.ImageIndex = _xlsChart;
+							Node.SelectedImageIndex = _xlsChart;
 							if (lvSheets.SelectedItems.Count == 1 && lvSheets.SelectedItems[0] != null
 								&& lvSheets.SelectedItems[0].Tag != null && lvSheets.SelectedItems[0].Tag is XlsSheet)
 							{
@@ -113,7 +113,7 @@ namespace ZalleVia.QExport.Forms
 						Node.Expand();
 					#endregion
 					break;
-				case 10:
+				case _xlsSeries:
 					#region Series
 					// The selected series node is either the category node (depth 2) or a single
 					// series under it (depth 3). In the second case the category is its parent, so
@@ -144,7 +144,7 @@ namespace ZalleVia.QExport.Forms
 					}
 					#endregion
 					break;
-				case 11:
+				case _xlsCell:
 					#region Cells
 					if (_cellNode != null)
 					{
@@ -167,7 +167,7 @@ namespace ZalleVia.QExport.Forms
 					}
 					#endregion
 					break;
-				case 12:
+				case _xlsMergedCell:
 					#region Merged cells
 					if (_mergedCellNode != null)
 					{
