@@ -40,15 +40,15 @@ namespace ZalleVia.QExport.Forms
 							if (lvSheets.SelectedItems.Count == 1 && lvSheets.SelectedItems[0] != null
 								&& lvSheets.SelectedItems[0].Tag != null && lvSheets.SelectedItems[0].Tag is XlsSheet)
 							{
-								XlsHyperlink HypeLink = new XlsHyperlink();
-								Node.Tag = ((XlsSheet)lvSheets.SelectedItems[0].Tag).Hyperlinks.Add(HypeLink);
+								XlsHyperlink Hyperlink = new XlsHyperlink();
+								Node.Tag = ((XlsSheet)lvSheets.SelectedItems[0].Tag).Hyperlinks.Add(Hyperlink);
 								// The default hyperlink format comes from the sixth options item
 								// when it holds an XlsFormat. Otherwise Format is left as
 								// constructed.
 								if (lvOptions.Items.Count >= 6 && lvOptions.Items[5].Tag != null
 									&& lvOptions.Items[5].Tag is XlsFormat)
-									HypeLink.Format = (XlsFormat)((XlsFormat)lvOptions.Items[5].Tag).Clone();
-								HypeLink.Title = str;
+									Hyperlink.Format = (XlsFormat)((XlsFormat)lvOptions.Items[5].Tag).Clone();
+								Hyperlink.Title = str;
 								tvExtensions.SelectedNode = Node;
 							}
 						}
@@ -231,7 +231,7 @@ namespace ZalleVia.QExport.Forms
 		/// _removeSiblingNodes and _removeStartNode being set by the caller, and nesting grows by
 		/// one call per removed node.
 		/// </summary>
-		private void RecurceClearNodes(TreeNode Node)
+		private void RecurseClearNodes(TreeNode Node)
 		{
 			#region Recursive GO
 			if (Node == null) return;
@@ -242,7 +242,7 @@ namespace ZalleVia.QExport.Forms
 
 			if (Node.FirstNode != null)
 			{
-				RecurceClearNodes(Node.FirstNode);
+				RecurseClearNodes(Node.FirstNode);
 				return;
 			}
 
@@ -288,7 +288,7 @@ namespace ZalleVia.QExport.Forms
 				return;
 			}
 			else
-				RecurceClearNodes(NextNode);
+				RecurseClearNodes(NextNode);
 			#endregion
 		}
 
@@ -309,7 +309,7 @@ namespace ZalleVia.QExport.Forms
 					return;
 			}
 
-			// Cleared so that RecurceClearNodes takes the selected node as the new start.
+			// Cleared so that RecurseClearNodes takes the selected node as the new start.
 			_startNode = null;
 			switch (Level)
 			{
@@ -332,7 +332,7 @@ namespace ZalleVia.QExport.Forms
 					_removeSiblingNodes = false;
 					break;
 			}
-			RecurceClearNodes(tvExtensions.SelectedNode);
+			RecurseClearNodes(tvExtensions.SelectedNode);
 		}
 
 		private void tbbFontBoldClick(ToolBarButton Button)
