@@ -219,8 +219,7 @@ namespace ZalleVia.QExport.Forms
 				CollectionItem CollItem = (CollectionItem)Node.Tag;
 				if (CollItem.Collection != null)
 				{
-					Collection Coll = CollItem.Collection;
-					Coll.Remove(CollItem);
+					CollItem.Collection.Remove(CollItem);
 				}
 			}
 		}
