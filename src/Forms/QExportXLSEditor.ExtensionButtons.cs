@@ -24,7 +24,7 @@ namespace ZalleVia.QExport.Forms
 			// The image index of the selected node picks what kind of item to add.
 			switch (tvExtensions.SelectedNode.ImageIndex)
 			{
-				case 7:
+				case _xlsHyperlink:
 					#region Hyperlinks
 					if (_hyperlinkNode != null)
 					{
@@ -32,30 +32,30 @@ namespace ZalleVia.QExport.Forms
 						{
 							str = string.Format("Hyperlink_{0}", GetFreeNodeIndex(_hyperlinkNode, "Hyperlink_{0}"));
 							Node = _hyperlinkNode.Nodes.Add(str);
-							Node.ImageIndex = 7;
-							Node.SelectedImageIndex = 7;
+							Node.ImageIndex = _xlsHyperlink;
+							Node.SelectedImageIndex = _xlsHyperlink;
 							// The tree node is added before this check. It gets a Tag and a model
 							// object only when exactly one sheet is selected; the same holds for
 							// notes, charts, cells and merged cells.
 							if (lvSheets.SelectedItems.Count == 1 && lvSheets.SelectedItems[0] != null
 								&& lvSheets.SelectedItems[0].Tag != null && lvSheets.SelectedItems[0].Tag is XlsSheet)
 							{
-								XlsHyperlink HypeLink = new XlsHyperlink();
-								Node.Tag = ((XlsSheet)lvSheets.SelectedItems[0].Tag).Hyperlinks.Add(HypeLink);
+								XlsHyperlink Hyperlink = new XlsHyperlink();
+								Node.Tag = ((XlsSheet)lvSheets.SelectedItems[0].Tag).Hyperlinks.Add(Hyperlink);
 								// The default hyperlink format comes from the sixth options item
 								// when it holds an XlsFormat. Otherwise Format is left as
 								// constructed.
 								if (lvOptions.Items.Count >= 6 && lvOptions.Items[5].Tag != null
 									&& lvOptions.Items[5].Tag is XlsFormat)
-									HypeLink.Format = (XlsFormat)((XlsFormat)lvOptions.Items[5].Tag).Clone();
-								HypeLink.Title = str;
+									Hyperlink.Format = (XlsFormat)((XlsFormat)lvOptions.Items[5].Tag).Clone();
+								Hyperlink.Title = str;
 								tvExtensions.SelectedNode = Node;
 							}
 						}
 					}
 					#endregion
 					break;
-				case 8:
+				case _xlsNote:
 					#region Notes
 					if (_noteNode != null)
 					{
@@ -63,8 +63,8 @@ namespace ZalleVia.QExport.Forms
 						{
 							str = string.Format("Note_{0}", GetFreeNodeIndex(_noteNode, "Note_{0}"));
 							Node = _noteNode.Nodes.Add(str);
-							Node.ImageIndex = 8;
-							Node.SelectedImageIndex = 8;
+							Node.ImageIndex = _xlsNote;
+							Node.SelectedImageIndex = _xlsNote;
 							if (lvSheets.SelectedItems.Count == 1 && lvSheets.SelectedItems[0] != null
 								&& lvSheets.SelectedItems[0].Tag != null && lvSheets.SelectedItems[0].Tag is XlsSheet)
 							{
@@ -81,7 +81,7 @@ namespace ZalleVia.QExport.Forms
 					}
 					#endregion
 					break;
-				case 9:
+				case _xlsChart:
 					#region Charts
 					if (_chartNode != null)
 					{
@@ -89,8 +89,8 @@ namespace ZalleVia.QExport.Forms
 						{
 							str = string.Format("Chart_{0}", GetFreeNodeIndex(_chartNode, "Chart_{0}"));
 							Node = _chartNode.Nodes.Add(str);
-							Node.ImageIndex = 9;
-							Node.SelectedImageIndex = 9;
+							Node.ImageIndex = _xlsChart;
+							Node.SelectedImageIndex = _xlsChart;
 							if (lvSheets.SelectedItems.Count == 1 && lvSheets.SelectedItems[0] != null
 								&& lvSheets.SelectedItems[0].Tag != null && lvSheets.SelectedItems[0].Tag is XlsSheet)
 							{
@@ -113,7 +113,7 @@ namespace ZalleVia.QExport.Forms
 						Node.Expand();
 					#endregion
 					break;
-				case 10:
+				case _xlsSeries:
 					#region Series
 					// The selected series node is either the category node (depth 2) or a single
 					// series under it (depth 3). In the second case the category is its parent, so
@@ -144,7 +144,7 @@ namespace ZalleVia.QExport.Forms
 					}
 					#endregion
 					break;
-				case 11:
+				case _xlsCell:
 					#region Cells
 					if (_cellNode != null)
 					{
@@ -167,7 +167,7 @@ namespace ZalleVia.QExport.Forms
 					}
 					#endregion
 					break;
-				case 12:
+				case _xlsMergedCell:
 					#region Merged cells
 					if (_mergedCellNode != null)
 					{
@@ -219,8 +219,7 @@ namespace ZalleVia.QExport.Forms
 				CollectionItem CollItem = (CollectionItem)Node.Tag;
 				if (CollItem.Collection != null)
 				{
-					Collection Coll = CollItem.Collection;
-					Coll.Remove(CollItem);
+					CollItem.Collection.Remove(CollItem);
 				}
 			}
 		}
@@ -231,7 +230,7 @@ namespace ZalleVia.QExport.Forms
 		/// _removeSiblingNodes and _removeStartNode being set by the caller, and nesting grows by
 		/// one call per removed node.
 		/// </summary>
-		private void RecurceClearNodes(TreeNode Node)
+		private void RecurseClearNodes(TreeNode Node)
 		{
 			#region Recursive GO
 			if (Node == null) return;
@@ -242,7 +241,7 @@ namespace ZalleVia.QExport.Forms
 
 			if (Node.FirstNode != null)
 			{
-				RecurceClearNodes(Node.FirstNode);
+				RecurseClearNodes(Node.FirstNode);
 				return;
 			}
 
@@ -288,7 +287,7 @@ namespace ZalleVia.QExport.Forms
 				return;
 			}
 			else
-				RecurceClearNodes(NextNode);
+				RecurseClearNodes(NextNode);
 			#endregion
 		}
 
@@ -309,7 +308,7 @@ namespace ZalleVia.QExport.Forms
 					return;
 			}
 
-			// Cleared so that RecurceClearNodes takes the selected node as the new start.
+			// Cleared so that RecurseClearNodes takes the selected node as the new start.
 			_startNode = null;
 			switch (Level)
 			{
@@ -332,7 +331,7 @@ namespace ZalleVia.QExport.Forms
 					_removeSiblingNodes = false;
 					break;
 			}
-			RecurceClearNodes(tvExtensions.SelectedNode);
+			RecurseClearNodes(tvExtensions.SelectedNode);
 		}
 
 		private void tbbFontBoldClick(ToolBarButton Button)
