@@ -55,23 +55,23 @@ namespace ZalleVia.QExport.Base
 		{
 			base.LoadProperties(IniFile);
 
-			Array over = null;
-			IniFile.ReadValues("HEADER", ref over);
+			Array keys = null;
+			IniFile.ReadValues("HEADER", ref keys);
 			// When no key names come back, the header already held is left as it was rather than
 			// cleared.
-			if (over != null)
+			if (keys != null)
 			{
-				Header.SetStrings(over as string[]);
+				Header.SetStrings(keys as string[]);
 				for (int i = 0; i < Header.Count; i++)
 				{
 					Header[i] = IniFile.ReadValue("HEADER", Header[i], String.Empty);
 				}
 			}
 
-			IniFile.ReadValues("FOOTER", ref over);
-			if (over != null)
+			IniFile.ReadValues("FOOTER", ref keys);
+			if (keys != null)
 			{
-				Footer.SetStrings(over as string[]);
+				Footer.SetStrings(keys as string[]);
 				for (int i = 0; i < Footer.Count; i++)
 				{
 					Footer[i] = IniFile.ReadValue("FOOTER", Footer[i], String.Empty);
@@ -169,22 +169,21 @@ namespace ZalleVia.QExport.Base
 			// boolean makes Convert.ToBoolean throw a FormatException.
 			this.AllowCaptions = Convert.ToBoolean(IniFile.ReadValue("GENERAL", "AllowCaptions", AllowCaptions.ToString()));
 
-			Array over = null;
+			Array keys = null;
 			string[] strItems = null;
 
 			// Cleared first, so a file without a CAPTIONS section yields an empty list. HEADER and
 			// FOOTER instead keep their lines in that case.
 			Captions.Clear();
-			IniFile.ReadValues("CAPTIONS", ref over);
-			if (over != null)
+			IniFile.ReadValues("CAPTIONS", ref keys);
+			if (keys != null)
 			{
-				strItems = over as string[];
+				strItems = keys as string[];
 				for (int i = 0; i < strItems.Length; i++)
 				{
 					// Only the values are kept and the line key names are dropped. Captions follow
 					// the order in which ReadValues returns the keys.
-					String name = IniFile.ReadValue("CAPTIONS", strItems[i], String.Empty);
-					Captions.Add(name);
+					Captions.Add(IniFile.ReadValue("CAPTIONS", strItems[i], String.Empty));
 				}
 			}
 
@@ -202,14 +201,13 @@ namespace ZalleVia.QExport.Base
 			// Cleared first, like captions, so a missing USER_FORMATS section means no user
 			// formats after loading.
 			UserFormats.Clear();
-			IniFile.ReadValues("USER_FORMATS", ref over);
-			strItems = over as string[];
+			IniFile.ReadValues("USER_FORMATS", ref keys);
+			strItems = keys as string[];
 			if (strItems != null)
 			{
 				for (int i = 0; i < strItems.Length; i++)
 				{
-					String frmt = IniFile.ReadValue("USER_FORMATS", strItems[i], String.Empty);
-					UserFormats.Add(frmt);
+					UserFormats.Add(IniFile.ReadValue("USER_FORMATS", strItems[i], String.Empty));
 				}
 			}
 		}
