@@ -312,7 +312,7 @@ namespace ZalleVia.QExport.TXT
         protected override string GetColCaption(int Index)
         {
             string s = base.GetColCaption(Index);
-            string rowId = string.Empty;
+            string tupleStart = string.Empty;
 
             switch (ExportType)
             {
@@ -331,10 +331,10 @@ namespace ZalleVia.QExport.TXT
                     // 0 the result is "-1,0\r\nBOT\r\n1,0\r\n\"Name\"\r\n".
                     if (Index == 0)
                     {
-                        rowId = "-1,0" + "\r\n";
-                        rowId += "BOT" + "\r\n";
+                        tupleStart = "-1,0" + "\r\n";
+                        tupleStart += "BOT" + "\r\n";
                     }
-                    s = rowId + "1,0" + "\r\n" + "\"" + s + "\"" + "\r\n";
+                    s = tupleStart + "1,0" + "\r\n" + "\"" + s + "\"" + "\r\n";
                     break;
                 case QExportTextType.etSYLK:
                     // X is the 1-based column and captions always occupy row Y1. Index 2 with
@@ -376,76 +376,76 @@ namespace ZalleVia.QExport.TXT
         /// </summary>
         protected override string GetColData(QExportCol ExportCol)
         {
-            string strRow = string.Empty;
+            string cell = string.Empty;
             int colIndex = ExportCol.ColumnIndex;
 
             switch (ExportType)
             {
                 case QExportTextType.etCSV:
-                    strRow = base.GetColData(ExportCol);
+                    cell = base.GetColData(ExportCol);
                     // Quoting applies to every column type, numbers included, under the same '\0'
                     // rule as captions.
                     if (_CSVQuoteStrings && (CSVQuote != '\0'))
                     {
-                        strRow = QExportCommon.GetQuotedString(strRow, _CSVQuote);
+                        cell = QExportCommon.GetQuotedString(cell, _CSVQuote);
                     }
-                    strRow += _CSVComma;
+                    cell += _CSVComma;
                     break;
                 case QExportTextType.etDIF:
                     // A record gets its "-1,0" and "BOT" only through the column whose ColumnIndex
                     // is 0, not through whichever column comes first in the row.
                     if (colIndex == 0)
                     {
-                        strRow += "-1,0" + "\r\n";
-                        strRow += "BOT" + "\r\n";
+                        cell += "-1,0" + "\r\n";
+                        cell += "BOT" + "\r\n";
                     }
 
                     // Strings become "1,0" plus the quoted text. Every other type becomes a
                     // numeric cell, so 42 turns into "0,42\r\nV\r\n".
                     if (Columns[colIndex].ColType == QExportColType.ectString)
                     {
-                        strRow += "1,0" + "\r\n";
-                        strRow = strRow + "\"" + base.GetColData(ExportCol) + "\"" + "\r\n";
+                        cell += "1,0" + "\r\n";
+                        cell = cell + "\"" + base.GetColData(ExportCol) + "\"" + "\r\n";
                     }
                     else
                     {
-                        strRow = strRow + string.Format("0,{0}", base.GetColData(ExportCol)) + "\r\n";
-                        strRow += "V" + "\r\n";
+                        cell = cell + string.Format("0,{0}", base.GetColData(ExportCol)) + "\r\n";
+                        cell += "V" + "\r\n";
                     }
                     break;
                 case QExportTextType.etSYLK:
                     // With captions on, Y is RecordCounter plus one so data rows sit below caption
                     // row Y1. RecordCounter 3 at column index 0 gives "C;X1;Y4;K\"...\"\r\n".
                     // Every value is written as quoted text, whatever its type.
-                    strRow = "C;X" + Convert.ToString(colIndex + 1) + ";Y" +
+                    cell = "C;X" + Convert.ToString(colIndex + 1) + ";Y" +
                       Convert.ToString(RecordCounter + (AllowCaptions ? 1 : 0)) + ";K\"" +
                       base.GetColData(ExportCol) + "\"" + "\r\n";
                     break;
 
                 case QExportTextType.etTXT:
-                    strRow = base.GetColData(ExportCol);
+                    cell = base.GetColData(ExportCol);
                     switch (Columns[colIndex].ColAlign)
                     {
                         case QExportColAlign.ecaLeft:
-                            strRow = GetWriter().PadR(strRow, ' ', Columns[colIndex].Width);
+                            cell = GetWriter().PadR(cell, ' ', Columns[colIndex].Width);
                             break;
                         case QExportColAlign.ecaRight:
-                            strRow = GetWriter().PadL(strRow, ' ', Columns[colIndex].Width);
+                            cell = GetWriter().PadL(cell, ' ', Columns[colIndex].Width);
                             break;
                         case QExportColAlign.ecaCenter:
-                            strRow = GetWriter().PadC(strRow, ' ', Columns[colIndex].Width);
+                            cell = GetWriter().PadC(cell, ' ', Columns[colIndex].Width);
                             break;
                     }//switch
 
                     // Same spacing rule as for captions: padding first, then TXTSpacing blanks.
                     if (_TXTSpacing > 0)
                     {
-                        strRow = GetWriter().PadR(strRow, ' ', strRow.Length + _TXTSpacing);
+                        cell = GetWriter().PadR(cell, ' ', cell.Length + _TXTSpacing);
                     }
                     break;
             }
 
-            return strRow;
+            return cell;
         }
         #endregion
 
@@ -509,9 +509,7 @@ namespace ZalleVia.QExport.TXT
         protected override void WriteDataRow()
         {
             // Unlike the caption row, the data row is written even when empty.
-            string s = GetDataRow(true);
-
-            GetWriter().Write(s);
+            GetWriter().Write(GetDataRow(true));
         }
 
         #endregion
