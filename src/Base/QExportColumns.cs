@@ -398,7 +398,7 @@ namespace ZalleVia.QExport.Base
 		{
 			// An out-of-range number gives null here rather than an exception; the lookup is by
 			// position, which matches Number only while the numbering is kept current.
-			if(Number>=0 && Number<=this.Count-1) return this[Number];;
+			if(Number>=0 && Number<=this.Count-1) return this[Number];
 			return null;
 		}
 		/// <summary>

@@ -72,11 +72,9 @@ namespace ZalleVia.QExport.Base
         /// </summary>
         public void SetValue(string Name, string Value)
         {
-            int index;
             if (_index.ContainsKey(Name))
             {
-                index = (int)_index[Name];
-                this[index].Value = Value.Trim();
+                this[(int)_index[Name]].Value = Value.Trim();
             }
         }
         public void ClearValues()
