@@ -153,10 +153,10 @@ namespace ZalleVia.QExport.RTF
 					break;
 			}
 
-			QExportRtfWriter Wrtr = GetWriter();
+			QExportRtfWriter writer = GetWriter();
 
-			Wrtr.SetFont(Style.Font, false, ref FontStr);
-			ColorStr = Wrtr.GetColorText(Style.FontColor, RtfColorType.ctText);
+			writer.SetFont(Style.Font, false, ref FontStr);
+			ColorStr = writer.GetColorText(Style.FontColor, RtfColorType.ctText);
 			AttrStr = string.Empty;
 			if ((Style.Font.Style & FontStyle.Bold) == FontStyle.Bold)
 			{
@@ -176,12 +176,12 @@ namespace ZalleVia.QExport.RTF
 			}
 			if (Style.AllowBackground)
 			{
-				BackgroundStr = Wrtr.GetColorText(Style.BackgroundColor , RtfColorType.ctBackground);
+				BackgroundStr = writer.GetColorText(Style.BackgroundColor , RtfColorType.ctBackground);
 			}
 			else BackgroundStr = string.Empty;
 			if (Style.AllowHighlight)
 			{
-				HighlightStr = Wrtr.GetColorText(Style.HighlightColor , RtfColorType.ctHighlight);
+				HighlightStr = writer.GetColorText(Style.HighlightColor , RtfColorType.ctHighlight);
 			}
 			else HighlightStr = string.Empty;
 		}
@@ -271,15 +271,14 @@ namespace ZalleVia.QExport.RTF
 			// The row is indented 36 twips, and Rightx starts at that same offset.
 			this.GetWriter().WriteLn ("\\trowd\\trql\\trgaph0\\trleft36");
 			int Rightx = 36;
-			int temp = 0;
-			temp = QExportCommon.GetDisplayTextWidth("X" , _options.CaptionStyle.Font);
+			int xWidth = QExportCommon.GetDisplayTextWidth("X" , _options.CaptionStyle.Font);
 				
 			foreach(QExportColumn C in this.Columns)
 			{
 				// \cellx takes the right edge of each cell, so the edge accumulates. Width counts
 				// "X" widths of the caption font, and each unit is multiplied by 15, plus 10.
 				// Example: Rightx 36, Width 10, "X" width 7 gives 36 + 1050 + 10 = 1096.
-				Rightx = Rightx + (C.Width * temp * 15) + 10;
+				Rightx = Rightx + (C.Width * xWidth * 15) + 10;
 				this.GetWriter().WriteLn("\\clbrdrl\\brdrth \\clbrdrr\\brdrth \\clbrdrt\\brdrth \\clbrdrb\\brdrth");
 				this.GetWriter().WriteLn("\\cellx" + Rightx.ToString());
 			}

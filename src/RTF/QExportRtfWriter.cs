@@ -106,7 +106,7 @@ namespace ZalleVia.QExport.RTF
 			if (index < 0)
 			{
 				_colorTable.Add(new RtfColorTableItem(C));
-				index = _colorTable.GetNextNumber();
+				index = _colorTable.GetLastIndex();
 			}
 			string number = (index + 1).ToString();
 			switch (T)

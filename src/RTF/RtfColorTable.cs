@@ -45,7 +45,7 @@ namespace ZalleVia.QExport.RTF
         /// <summary>
         /// Returns the index of the most recently added item, or -1 for an empty table.
         /// </summary>
-        public int GetNextNumber()
+        public int GetLastIndex()
         {
             return this._rtfColorTable.Count - 1;
         }
