@@ -316,7 +316,7 @@ namespace ZalleVia.QExport.RTF
 				default:
 					HeaderAlign = QExportColAlign.ecaLeft;
 					break;
-			}; 
+			}
 			
 			if (_options.CaptionAligns.Count > 0)
 			{
@@ -363,9 +363,8 @@ namespace ZalleVia.QExport.RTF
 
 			// \intbl keeps the paragraph inside the table row, \li30\ri30 pads the text 30 twips
 			// on each side, and \cell closes the cell.
-			Caption = @"\pard\intbl\li30\ri30" + BackgrStr + AlignStr + 
+			return @"\pard\intbl\li30\ri30" + BackgrStr + AlignStr + 
 				'{' + HighlightsStr + F + Caption + @"}\cell";
-			return Caption;
 		}
 
 		protected override void WriteCaptionRow()
@@ -417,9 +416,8 @@ namespace ZalleVia.QExport.RTF
 	 
 			string F = FontStr + ColorStr + AttrStr;
 			if (F.Length > 0) F += " ";
-			ColData = @"\pard\intbl\li30\ri30" + BackgrStr + AlignStr + 
+			return @"\pard\intbl\li30\ri30" + BackgrStr + AlignStr + 
 				"{" + HighlightsStr + F + ColData + @"}\cell";
-			return ColData;
 		}
 
 		protected override void WriteDataRow()
@@ -510,7 +508,7 @@ namespace ZalleVia.QExport.RTF
 		/// </summary>
 		internal override string NormalString(string S)
 		{
-			StringBuilder Buf = new StringBuilder(S.Length);;
+			StringBuilder Buf = new StringBuilder(S.Length);
 			foreach (char C in S)
 			{
 				if (C == '\\')
@@ -611,7 +609,7 @@ namespace ZalleVia.QExport.RTF
 		/// Determines the encoding type of the result file.
 		/// </summary>
 		[Description("Determines the encoding type of the result file.")]
-		[DefaultValue( (RtfEncodingType)RtfEncodingType.etASCII )]
+		[DefaultValue( RtfEncodingType.etASCII )]
 		[DesignerSerializationVisibility (DesignerSerializationVisibility.Visible)]
 		public RtfEncodingType EncodingType 
 		{
