@@ -122,12 +122,10 @@ namespace ZalleVia.QExport.XML
 		protected override string GetDataRow(bool NeedFormat)
 		{
 			StringBuilder sb = new StringBuilder(ExportRow.Count);
-			string tmp;
 
             foreach (QExportCol col in ExportRow)
             {                
-                tmp = String.Format(@"{0}=""{1}""", PrepareElement(col.Name), col.GetExportedValue(NeedFormat)) + ' ';
-                sb.Append(tmp);
+                sb.Append(String.Format(@"{0}=""{1}""", PrepareElement(col.Name), col.GetExportedValue(NeedFormat)) + ' ');
             }
 
 			sb.Remove(sb.Length - 1, 1);
@@ -172,14 +170,11 @@ namespace ZalleVia.QExport.XML
 			{
 				sb = new StringBuilder(S.Length);
 
-				char Ch;
 				foreach (char ch in S)
 				{
-					Ch = ch;
-
-					if (CharInSpecialCharacters(Ch))
+					if (CharInSpecialCharacters(ch))
 					{
-						switch (Ch)
+						switch (ch)
 						{
 							case '=':
 							{
@@ -209,7 +204,7 @@ namespace ZalleVia.QExport.XML
 					}
 					else
 					{
-						sb.Append(Ch);
+						sb.Append(ch);
 					}
 				}
 
