@@ -100,8 +100,8 @@ namespace ZalleVia.QExport.LaTeX
 		/// </summary>
 		protected override bool CharInSpecialCharacters(char Char)
 		{
-			char [] _controlChars = new char[] {'#','$','%','&','~','_','^','\\','{','}'};
-			foreach (char chr in _controlChars)
+			char [] controlChars = new char[] {'#','$','%','&','~','_','^','\\','{','}'};
+			foreach (char chr in controlChars)
 				if (Char == chr)
 					return true;
 
