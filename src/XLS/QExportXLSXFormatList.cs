@@ -48,7 +48,7 @@ namespace ZalleVia.QExport.XLS
 		{
 			// Returns the list position of the new entry, not its FormatIndex. Equal formats are
 			// not rejected, so duplicates can be added.
-			return _xlsXFormatList.Add((object)Item);
+			return _xlsXFormatList.Add(Item);
 		}
 
 		/// <summary>
@@ -182,7 +182,7 @@ namespace ZalleVia.QExport.XLS
 		/// <returns></returns>
 		public int Add(XlsXFormatField Item)
 		{
-			return _xlsXFormatFieldList.Add((object)Item);
+			return _xlsXFormatFieldList.Add(Item);
 		}
 
 		/// <summary>
