@@ -32,12 +32,12 @@ namespace ZalleVia.QExport.XLS
 		/// </summary>
 		public object Clone()
 		{
-			XlsChartCustomPosition newchartcustompos = new XlsChartCustomPosition();
-			newchartcustompos.X1 = X1;
-			newchartcustompos.X2 = X2;
-			newchartcustompos.Y1 = Y1;
-			newchartcustompos.Y2 = Y2;
-			return newchartcustompos;
+			XlsChartCustomPosition result = new XlsChartCustomPosition();
+			result.X1 = X1;
+			result.X2 = X2;
+			result.Y1 = Y1;
+			result.Y2 = Y2;
+			return result;
 		}
 		#endregion ICloneable Members
 
