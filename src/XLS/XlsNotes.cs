@@ -11,9 +11,9 @@ namespace ZalleVia.QExport.XLS
         }
 
         /// <summary>
-        /// Hides the base Add so the typed item passed in is returned, allowing chained calls.
+        /// An overload of the base Add that returns the typed item passed in, allowing chained calls.
         /// </summary>
-        new public XlsNote Add(XlsNote Item)
+        public XlsNote Add(XlsNote Item)
         {
             base.Add(Item);
             return Item;
