@@ -340,19 +340,19 @@ namespace ZalleVia.QExport.Forms
             {
                 if (lvSheets.SelectedItems[0].Tag is QExport.XLS.XlsSheet)
                 {
-                    ZalleVia.QExport.Base.QExportFormats forms = ((QExport.XLS.XlsSheet)lvSheets.SelectedItems[0].Tag).Formats;
+                    ZalleVia.QExport.Base.QExportFormats formats = ((QExport.XLS.XlsSheet)lvSheets.SelectedItems[0].Tag).Formats;
                     // The formats are reset first and then read back. Each Text assignment below
                     // raises the matching TextChanged handler, which stores the same value in the
                     // sheet again.
-                    forms.ResetFormats(lvSheets.SelectedItems[0].Tag);
-                    edIntegerFormat.Text = forms.IntegerFormat;
-                    edFloatFormat.Text = forms.FloatFormat;
-                    edDateTimeFormat.Text = forms.DateTimeFormat;
-                    edTimeFormat.Text = forms.TimeFormat;
-                    edCurrencyFormat.Text = forms.CurrencyFormat;
-                    edBooleanTrue.Text = forms.BooleanTrue;
-                    edBooleanFalse.Text = forms.BooleanFalse;
-                    edNullString.Text = forms.NullString;
+                    formats.ResetFormats(lvSheets.SelectedItems[0].Tag);
+                    edIntegerFormat.Text = formats.IntegerFormat;
+                    edFloatFormat.Text = formats.FloatFormat;
+                    edDateTimeFormat.Text = formats.DateTimeFormat;
+                    edTimeFormat.Text = formats.TimeFormat;
+                    edCurrencyFormat.Text = formats.CurrencyFormat;
+                    edBooleanTrue.Text = formats.BooleanTrue;
+                    edBooleanFalse.Text = formats.BooleanFalse;
+                    edNullString.Text = formats.NullString;
                 }
             }
         }
