@@ -162,7 +162,7 @@ namespace ZalleVia.QExport.Common
 		}
 
 		/// <summary>
-		/// One 4x4 cell per XlsPattern (index 1..18), one row of four bits per nibble, the highest bit
+		/// One 4x4 cell per XlsPattern (index 0..18), one row of four bits per nibble, the highest bit
 		/// leftmost.
 		/// </summary>
 		private static readonly ushort[] _patternCells = new ushort[] {
