@@ -61,9 +61,9 @@ namespace ZalleVia.QExport.Forms
             // Echo the stored value back so the box always shows what will be used. For example,
             // "abc" or an empty box becomes "0", " 12" or "+12" becomes "12", and a number beyond
             // Int32 range becomes "0".
-            string test = ((XlsNote)item).Col.ToString();
-            if (test != edXLSNoteCol.Text)
-                edXLSNoteCol.Text = test;
+            string stored = ((XlsNote)item).Col.ToString();
+            if (stored != edXLSNoteCol.Text)
+                edXLSNoteCol.Text = stored;
         }
         private void edXLSNoteRow_Leave(object sender, EventArgs e)
         {
@@ -80,9 +80,9 @@ namespace ZalleVia.QExport.Forms
                 ((XlsNote)item).Row = 0;
             }
 
-            string test = ((XlsNote)item).Row.ToString();
-            if (test != edXLSNoteRow.Text)
-                edXLSNoteRow.Text = test;
+            string stored = ((XlsNote)item).Row.ToString();
+            if (stored != edXLSNoteRow.Text)
+                edXLSNoteRow.Text = stored;
         }
         /// <summary>
         /// The whole note text is replaced on each change, not appended.
@@ -155,9 +155,9 @@ namespace ZalleVia.QExport.Forms
                 ((XlsHyperlink)item).Col = 0;
             }
 
-            string test = ((XlsHyperlink)item).Col.ToString();
-            if (test != edXLSHyperlinkCol.Text)
-                edXLSHyperlinkCol.Text = test;
+            string stored = ((XlsHyperlink)item).Col.ToString();
+            if (stored != edXLSHyperlinkCol.Text)
+                edXLSHyperlinkCol.Text = stored;
         }
         private void edXLSHyperlinkRow_Leave(object sender, EventArgs e)
         {
@@ -174,9 +174,9 @@ namespace ZalleVia.QExport.Forms
                 ((XlsHyperlink)item).Row = 0;
             }
 
-            string test = ((XlsHyperlink)item).Row.ToString();
-            if (test != edXLSHyperlinkRow.Text)
-                edXLSHyperlinkRow.Text = test;
+            string stored = ((XlsHyperlink)item).Row.ToString();
+            if (stored != edXLSHyperlinkRow.Text)
+                edXLSHyperlinkRow.Text = stored;
         }
         /// <summary>
         /// Text fields need no parsing, so they are stored on every keystroke rather than on Leave.
@@ -268,9 +268,9 @@ namespace ZalleVia.QExport.Forms
                     ((XlsChart)item).Position.AutoPosition.Left = 0;
                 }
 
-                string test = ((XlsChart)item).Position.AutoPosition.Left.ToString();
-                if (test != edXLSChartLeft.Text)
-                    edXLSChartLeft.Text = test;
+                string stored = ((XlsChart)item).Position.AutoPosition.Left.ToString();
+                if (stored != edXLSChartLeft.Text)
+                    edXLSChartLeft.Text = stored;
             }
             else
             {
@@ -285,9 +285,9 @@ namespace ZalleVia.QExport.Forms
                     ((XlsChart)item).Position.CustomPosition.X1 = 0;
                 }
 
-                string test = ((XlsChart)item).Position.CustomPosition.X1.ToString();
-                if (test != edXLSChartLeft.Text)
-                    edXLSChartLeft.Text = test;
+                string stored = ((XlsChart)item).Position.CustomPosition.X1.ToString();
+                if (stored != edXLSChartLeft.Text)
+                    edXLSChartLeft.Text = stored;
             }
         }
         private void edXLSChartHeight_Leave(object sender, EventArgs e)
@@ -307,9 +307,9 @@ namespace ZalleVia.QExport.Forms
                     ((XlsChart)item).Position.AutoPosition.Height = 0;
                 }
 
-                string test = ((XlsChart)item).Position.AutoPosition.Height.ToString();
-                if (test != edXLSChartHeight.Text)
-                    edXLSChartHeight.Text = test;
+                string stored = ((XlsChart)item).Position.AutoPosition.Height.ToString();
+                if (stored != edXLSChartHeight.Text)
+                    edXLSChartHeight.Text = stored;
             }
             else
             {
@@ -322,9 +322,9 @@ namespace ZalleVia.QExport.Forms
                     ((XlsChart)item).Position.CustomPosition.X2 = 0;
                 }
 
-                string test = ((XlsChart)item).Position.CustomPosition.X2.ToString();
-                if (test != edXLSChartHeight.Text)
-                    edXLSChartHeight.Text = test;
+                string stored = ((XlsChart)item).Position.CustomPosition.X2.ToString();
+                if (stored != edXLSChartHeight.Text)
+                    edXLSChartHeight.Text = stored;
             }
         }
         private void edXLSChartTop_Leave(object sender, EventArgs e)
@@ -344,9 +344,9 @@ namespace ZalleVia.QExport.Forms
                     ((XlsChart)item).Position.AutoPosition.Top = 0;
                 }
 
-                string test = ((XlsChart)item).Position.AutoPosition.Top.ToString();
-                if (test != edXLSChartTop.Text)
-                    edXLSChartTop.Text = test;
+                string stored = ((XlsChart)item).Position.AutoPosition.Top.ToString();
+                if (stored != edXLSChartTop.Text)
+                    edXLSChartTop.Text = stored;
             }
             else
             {
@@ -359,9 +359,9 @@ namespace ZalleVia.QExport.Forms
                     ((XlsChart)item).Position.CustomPosition.Y1 = 0;
                 }
 
-                string test = ((XlsChart)item).Position.CustomPosition.Y1.ToString();
-                if (test != edXLSChartTop.Text)
-                    edXLSChartTop.Text = test;
+                string stored = ((XlsChart)item).Position.CustomPosition.Y1.ToString();
+                if (stored != edXLSChartTop.Text)
+                    edXLSChartTop.Text = stored;
             }
         }
         private void edXLSChartWidth_Leave(object sender, EventArgs e)
@@ -381,9 +381,9 @@ namespace ZalleVia.QExport.Forms
                     ((XlsChart)item).Position.AutoPosition.Width = 0;
                 }
 
-                string test = ((XlsChart)item).Position.AutoPosition.Width.ToString();
-                if (test != edXLSChartWidth.Text)
-                    edXLSChartWidth.Text = test;
+                string stored = ((XlsChart)item).Position.AutoPosition.Width.ToString();
+                if (stored != edXLSChartWidth.Text)
+                    edXLSChartWidth.Text = stored;
             }
             else
             {
@@ -396,9 +396,9 @@ namespace ZalleVia.QExport.Forms
                     ((XlsChart)item).Position.CustomPosition.Y2 = 0;
                 }
 
-                string test = ((XlsChart)item).Position.CustomPosition.Y2.ToString();
-                if (test != edXLSChartWidth.Text)
-                    edXLSChartWidth.Text = test;
+                string stored = ((XlsChart)item).Position.CustomPosition.Y2.ToString();
+                if (stored != edXLSChartWidth.Text)
+                    edXLSChartWidth.Text = stored;
             }
         }
         private void cbXLSChartCategoryLabelColumn_SelectedIndexChanged(object sender, EventArgs e)
@@ -426,9 +426,9 @@ namespace ZalleVia.QExport.Forms
                 ((XlsChart)item).CategoryLabels.Col1 = 0;
             }
 
-            string test = ((XlsChart)item).CategoryLabels.Col1.ToString();
-            if (test != edXLSChartCategoryLabelsCol1.Text)
-                edXLSChartCategoryLabelsCol1.Text = test;
+            string stored = ((XlsChart)item).CategoryLabels.Col1.ToString();
+            if (stored != edXLSChartCategoryLabelsCol1.Text)
+                edXLSChartCategoryLabelsCol1.Text = stored;
         }
         private void edXLSChartCategoryLabelsCol2_Leave(object sender, EventArgs e)
         {
@@ -445,9 +445,9 @@ namespace ZalleVia.QExport.Forms
                 ((XlsChart)item).CategoryLabels.Col2 = 0;
             }
 
-            string test = ((XlsChart)item).CategoryLabels.Col2.ToString();
-            if (test != edXLSChartCategoryLabelsCol2.Text)
-                edXLSChartCategoryLabelsCol2.Text = test;
+            string stored = ((XlsChart)item).CategoryLabels.Col2.ToString();
+            if (stored != edXLSChartCategoryLabelsCol2.Text)
+                edXLSChartCategoryLabelsCol2.Text = stored;
         }
         private void edXLSChartCategoryLabelsRow1_Leave(object sender, EventArgs e)
         {
@@ -464,9 +464,9 @@ namespace ZalleVia.QExport.Forms
                 ((XlsChart)item).CategoryLabels.Row1 = 0;
             }
 
-            string test = ((XlsChart)item).CategoryLabels.Row1.ToString();
-            if (test != edXLSChartCategoryLabelsRow1.Text)
-                edXLSChartCategoryLabelsRow1.Text = test;
+            string stored = ((XlsChart)item).CategoryLabels.Row1.ToString();
+            if (stored != edXLSChartCategoryLabelsRow1.Text)
+                edXLSChartCategoryLabelsRow1.Text = stored;
         }
         private void edXLSChartCategoryLabelsRow2_Leave(object sender, EventArgs e)
         {
@@ -483,9 +483,9 @@ namespace ZalleVia.QExport.Forms
                 ((XlsChart)item).CategoryLabels.Row2 = 0;
             }
 
-            string test = ((XlsChart)item).CategoryLabels.Row2.ToString();
-            if (test != edXLSChartCategoryLabelsRow2.Text)
-                edXLSChartCategoryLabelsRow2.Text = test;
+            string stored = ((XlsChart)item).CategoryLabels.Row2.ToString();
+            if (stored != edXLSChartCategoryLabelsRow2.Text)
+                edXLSChartCategoryLabelsRow2.Text = stored;
         }
         private void tcXLSSeries_SelectedIndexChanged(object sender, EventArgs e)
         {
@@ -529,9 +529,9 @@ namespace ZalleVia.QExport.Forms
                 ((XlsChartSeries)item).DataRange.Col1 = 0;
             }
 
-            string test = ((XlsChartSeries)item).DataRange.Col1.ToString();
-            if (test != edXLSSeriesDataRangeCol1.Text)
-                edXLSSeriesDataRangeCol1.Text = test;
+            string stored = ((XlsChartSeries)item).DataRange.Col1.ToString();
+            if (stored != edXLSSeriesDataRangeCol1.Text)
+                edXLSSeriesDataRangeCol1.Text = stored;
         }
         private void edXLSSeriesDataRangeCol2_Leave(object sender, EventArgs e)
         {
@@ -548,9 +548,9 @@ namespace ZalleVia.QExport.Forms
                 ((XlsChartSeries)item).DataRange.Col2 = 0;
             }
 
-            string test = ((XlsChartSeries)item).DataRange.Col2.ToString();
-            if (test != edXLSSeriesDataRangeCol2.Text)
-                edXLSSeriesDataRangeCol2.Text = test;
+            string stored = ((XlsChartSeries)item).DataRange.Col2.ToString();
+            if (stored != edXLSSeriesDataRangeCol2.Text)
+                edXLSSeriesDataRangeCol2.Text = stored;
         }
         private void edXLSSeriesDataRangeRow1_Leave(object sender, EventArgs e)
         {
@@ -567,9 +567,9 @@ namespace ZalleVia.QExport.Forms
                 ((XlsChartSeries)item).DataRange.Row1 = 0;
             }
 
-            string test = ((XlsChartSeries)item).DataRange.Row1.ToString();
-            if (test != edXLSSeriesDataRangeRow1.Text)
-                edXLSSeriesDataRangeRow1.Text = test;
+            string stored = ((XlsChartSeries)item).DataRange.Row1.ToString();
+            if (stored != edXLSSeriesDataRangeRow1.Text)
+                edXLSSeriesDataRangeRow1.Text = stored;
         }
         private void edXLSSeriesDataRangeRow2_Leave(object sender, EventArgs e)
         {
@@ -586,9 +586,9 @@ namespace ZalleVia.QExport.Forms
                 ((XlsChartSeries)item).DataRange.Row2 = 0;
             }
 
-            string test = ((XlsChartSeries)item).DataRange.Row2.ToString();
-            if (test != edXLSSeriesDataRangeRow2.Text)
-                edXLSSeriesDataRangeRow2.Text = test;
+            string stored = ((XlsChartSeries)item).DataRange.Row2.ToString();
+            if (stored != edXLSSeriesDataRangeRow2.Text)
+                edXLSSeriesDataRangeRow2.Text = stored;
         }
         /// <summary>
         /// Page switches made during loading are ignored, as with the other page controls.
@@ -617,9 +617,9 @@ namespace ZalleVia.QExport.Forms
                 ((XlsCell)item).Col = 0;
             }
 
-            string test = ((XlsCell)item).Col.ToString();
-            if (test != edXLSCellCol.Text)
-                edXLSCellCol.Text = test;
+            string stored = ((XlsCell)item).Col.ToString();
+            if (stored != edXLSCellCol.Text)
+                edXLSCellCol.Text = stored;
 
             // Refresh the caption of the selected tree node from DisplayName after the change.
             // With no node selected, nothing is renamed.
@@ -641,9 +641,9 @@ namespace ZalleVia.QExport.Forms
                 ((XlsCell)item).Row = 0;
             }
 
-            string test = ((XlsCell)item).Row.ToString();
-            if (test != edXLSCellRow.Text)
-                edXLSCellRow.Text = test;
+            string stored = ((XlsCell)item).Row.ToString();
+            if (stored != edXLSCellRow.Text)
+                edXLSCellRow.Text = stored;
 
             if (tvExtensions.SelectedNode != null)
                 tvExtensions.SelectedNode.Text = ((XlsCell)item).DisplayName;
@@ -707,9 +707,9 @@ namespace ZalleVia.QExport.Forms
                 ((XlsMergedCells)item).FirstCol = 0;
             }
 
-            string test = ((XlsMergedCells)item).FirstCol.ToString();
-            if (test != edXLSMergedCellsFirstCol.Text)
-                edXLSMergedCellsFirstCol.Text = test;
+            string stored = ((XlsMergedCells)item).FirstCol.ToString();
+            if (stored != edXLSMergedCellsFirstCol.Text)
+                edXLSMergedCellsFirstCol.Text = stored;
 
             // The tree caption is refreshed after each corner edit. Each corner is stored on its
             // own as soon as its box is left.
@@ -731,9 +731,9 @@ namespace ZalleVia.QExport.Forms
                 ((XlsMergedCells)item).FirstRow = 0;
             }
 
-            string test = ((XlsMergedCells)item).FirstRow.ToString();
-            if (test != edXLSMergedCellsFirstRow.Text)
-                edXLSMergedCellsFirstRow.Text = test;
+            string stored = ((XlsMergedCells)item).FirstRow.ToString();
+            if (stored != edXLSMergedCellsFirstRow.Text)
+                edXLSMergedCellsFirstRow.Text = stored;
 
             if (tvExtensions.SelectedNode != null)
                 tvExtensions.SelectedNode.Text = ((XlsMergedCells)item).DisplayName;
@@ -753,9 +753,9 @@ namespace ZalleVia.QExport.Forms
                 ((XlsMergedCells)item).LastCol = 0;
             }
 
-            string test = ((XlsMergedCells)item).LastCol.ToString();
-            if (test != edXLSMergedCellsLastCol.Text)
-                edXLSMergedCellsLastCol.Text = test;
+            string stored = ((XlsMergedCells)item).LastCol.ToString();
+            if (stored != edXLSMergedCellsLastCol.Text)
+                edXLSMergedCellsLastCol.Text = stored;
 
             if (tvExtensions.SelectedNode != null)
                 tvExtensions.SelectedNode.Text = ((XlsMergedCells)item).DisplayName;
@@ -775,9 +775,9 @@ namespace ZalleVia.QExport.Forms
                 ((XlsMergedCells)item).LastRow = 0;
             }
 
-            string test = ((XlsMergedCells)item).LastRow.ToString();
-            if (test != edXLSMergedCellsLastRow.Text)
-                edXLSMergedCellsLastRow.Text = test;
+            string stored = ((XlsMergedCells)item).LastRow.ToString();
+            if (stored != edXLSMergedCellsLastRow.Text)
+                edXLSMergedCellsLastRow.Text = stored;
 
             if (tvExtensions.SelectedNode != null)
                 tvExtensions.SelectedNode.Text = ((XlsMergedCells)item).DisplayName;
